@@ -1,0 +1,19 @@
+namespace CliBase
+{
+    /// <summary>Modes of the windows: the view modes lock the inputs, the others unlock them.</summary>
+    public enum xMode
+    {
+        Null, Add, Edit,
+        none, add, edit,
+        lView, lNew,
+        mView, mNew, mEdit
+    }
+
+    /// <summary>How a salary is paid (stored as 1, 2, 3).</summary>
+    public enum TIPO_PAGAMENTO
+    {
+        CAIXA = 1,
+        CHEQUE = 2,
+        TRANSFERENCIA = 3
+    }
+}

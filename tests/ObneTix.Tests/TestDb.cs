@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+
+namespace ObneTix.Tests
+{
+    /// <summary>The tests' own database (NorsarexTest, see App.config), recreated from db/schema.sql.</summary>
+    public static class TestDb
+    {
+        public static string ConnectionString => ObneTix.Properties.Settings.Default.NorsarexConnectionString;
+
+        /// <summary>
+        /// Mono's settings provider reads the entry program's config (the test runner's), so the
+        /// settings of this assembly's App.config are handed to the program's settings here.
+        /// </summary>
+        static TestDb()
+        {
+            var section = (System.Configuration.ClientSettingsSection)System.Configuration.ConfigurationManager.GetSection("applicationSettings/ObneTix.Properties.Settings");
+            foreach (System.Configuration.SettingElement setting in section.Settings)
+                ObneTix.Properties.Settings.Default[setting.Name] = setting.Value.ValueXml.InnerText;
+        }
+
+        public static void Reset()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "db", "schema.sql")))
+                dir = Path.GetDirectoryName(dir);
+            Execute(File.ReadAllText(Path.Combine(dir, "db", "schema.sql")));
+        }
+
+        public static void Execute(string sql)
+        {
+            using (var conn = new MySqlConnection(ConnectionString))
+            {
+                conn.Open();
+                new MySqlScript(conn, sql).Execute();
+            }
+        }
+
+        public static object Scalar(string sql)
+        {
+            using (var conn = new MySqlConnection(ConnectionString))
+            {
+                conn.Open();
+                return new MySqlCommand(sql, conn).ExecuteScalar();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Answers the message boxes that a handler opens on the test's thread: a WinForms timer
+    /// on that thread finds the open box, records its text and presses the given button.
+    /// </summary>
+    public sealed class MessageBoxes : IDisposable
+    {
+        public readonly System.Collections.Generic.List<string> Texts = new System.Collections.Generic.List<string>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+        public DialogResult Answer = DialogResult.Yes;
+
+        public MessageBoxes()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
+                    Texts.Add(AllText(f));
+                    f.DialogResult = f.Controls.Count > 0 && HasButton(f, Answer) ? Answer : DialogResult.OK;
+                    f.Close();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        static bool HasButton(Control c, DialogResult r)
+        {
+            foreach (Control x in c.Controls)
+                if ((x is Button b && b.DialogResult == r) || HasButton(x, r)) return true;
+            return false;
+        }
+
+        static string AllText(Control c)
+        {
+            string s = c is Button ? "" : c.Text;
+            foreach (Control x in c.Controls) s += " " + AllText(x);
+            return s;
+        }
+
+        public void Dispose() => timer.Dispose();
+    }
+}
