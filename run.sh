@@ -4,7 +4,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$(pwd)
-DATA=$ROOT/.data
+DATA=${OBNETIX_DATA:-$ROOT/.data}
+TESTDB=${OBNETIX_TESTDB:-NorsarexTest}
 SOCK=$DATA/mysqld.sock
 CONF=${CONFIGURATION:-Debug}
 
@@ -34,11 +35,10 @@ database() {
     fi
     sql -e "CREATE USER IF NOT EXISTS 'obnetix'@'127.0.0.1' IDENTIFIED BY 'obnetix';
             CREATE USER IF NOT EXISTS 'obnetix'@'localhost' IDENTIFIED BY 'obnetix';
-            GRANT ALL ON Norsarex.* TO 'obnetix'@'127.0.0.1', 'obnetix'@'localhost';
-            GRANT ALL ON NorsarexTest.* TO 'obnetix'@'127.0.0.1', 'obnetix'@'localhost';"
+            GRANT ALL ON *.* TO 'obnetix'@'127.0.0.1', 'obnetix'@'localhost';"
     # The program's database keeps its data; it gets the schema once.
     if ! sql -e 'CREATE DATABASE Norsarex' 2>/dev/null; then :; else sql Norsarex < db/schema.sql; fi
-    sql -e 'CREATE DATABASE IF NOT EXISTS NorsarexTest'
+    sql -e "CREATE DATABASE IF NOT EXISTS $TESTDB"
 }
 
 display() {

@@ -21,4 +21,16 @@ CREATE TABLE moeda (
 );
 INSERT INTO moeda (Codigo, Descricao) VALUES ('MZN', 'Metical'), ('USD', 'Dólar americano');
 
+-- ==== Master data: lookup tables, employees, contracts, bank accounts ====
+
+
+
+-- ==== Payroll and movements ====
+
+
+
+-- ==== Windows: evaluation, documents, leave types ====
+
+
+
 SET FOREIGN_KEY_CHECKS = 1;

@@ -19,7 +19,8 @@ namespace ObneTix.Tests
         {
             var section = (System.Configuration.ClientSettingsSection)System.Configuration.ConfigurationManager.GetSection("applicationSettings/ObneTix.Properties.Settings");
             foreach (System.Configuration.SettingElement setting in section.Settings)
-                ObneTix.Properties.Settings.Default[setting.Name] = setting.Value.ValueXml.InnerText;
+                ObneTix.Properties.Settings.Default[setting.Name] = setting.Value.ValueXml.InnerText
+                    .Replace("Database=NorsarexTest;", "Database=" + (Environment.GetEnvironmentVariable("OBNETIX_TESTDB") ?? "NorsarexTest") + ";");
         }
 
         public static void Reset()
