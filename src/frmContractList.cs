@@ -10,7 +10,7 @@ namespace ObneTix
 {
     public partial class frmContractList : Office2007Form
     {
-        TorrovikDevelopment2010.TorrovikDevelopment cd = new TorrovikDevelopment2010.TorrovikDevelopment();
+        CaresoftDevelopment2010.CaresoftDevelopment cd = new CaresoftDevelopment2010.CaresoftDevelopment();
         System_Users cUser;
         frmContrato fParent;
         Pessoal thisPessoal;
