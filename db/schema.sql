@@ -23,7 +23,125 @@ INSERT INTO moeda (Codigo, Descricao) VALUES ('MZN', 'Metical'), ('USD', 'Dólar
 
 -- ==== Master data: lookup tables, employees, contracts, bank accounts ====
 
+-- Employees. xxcod is the fiscal area (area.xxcod) of the active contract; Salario, Moeda,
+-- Subsidio and AssistenciaMedica of an employee come from the active contract.
+DROP TABLE IF EXISTS pessoal;
+CREATE TABLE pessoal (
+  Pers_ID INT AUTO_INCREMENT PRIMARY KEY,
+  Codigo VARCHAR(20) NOT NULL,
+  Nome VARCHAR(100) NOT NULL,
+  Apelido VARCHAR(100) NOT NULL DEFAULT '',
+  DataNascimento DATE NULL,
+  Sexo INT NOT NULL DEFAULT 0,
+  EstadoCivil INT NOT NULL DEFAULT 1,
+  TipoDoc INT NOT NULL DEFAULT 0,
+  DocumentoIdentificacao VARCHAR(50) NULL,
+  NoDocumento VARCHAR(50) NULL,
+  LocalBI VARCHAR(100) NULL,
+  NUIT VARCHAR(30) NULL,
+  SSN VARCHAR(30) NULL,
+  DataInicio DATE NULL,
+  dataTermino DATE NULL,
+  motivoTermino VARCHAR(200) NULL,
+  TipoQuadro INT NOT NULL DEFAULT 0,
+  TipoFuncionario INT NOT NULL DEFAULT 0,
+  Activo CHAR(1) NOT NULL DEFAULT 'S',
+  xxcod INT NULL,
+  CodigoFP VARCHAR(30) NULL,
+  ACCCOD VARCHAR(30) NULL,
+  SACCOD VARCHAR(30) NULL,
+  Picture VARCHAR(255) NULL,
+  CVLoc VARCHAR(255) NULL,
+  Arquivo VARCHAR(100) NULL,
+  Filiacao_Pai VARCHAR(150) NULL,
+  Filiacao_Mae VARCHAR(150) NULL,
+  Naturalidade VARCHAR(100) NULL,
+  Nacionalidade INT NOT NULL DEFAULT 0,
+  PaisNascimento INT NOT NULL DEFAULT 0,
+  ProvinciaNascimento INT NOT NULL DEFAULT 0,
+  DistritoNascimento INT NOT NULL DEFAULT 0,
+  Localidade VARCHAR(100) NULL,
+  CasaNo VARCHAR(20) NULL,
+  FlatNo VARCHAR(20) NULL,
+  Rua VARCHAR(150) NULL,
+  cidadeMorada INT NOT NULL DEFAULT 0,
+  paisMorada INT NOT NULL DEFAULT 0,
+  Provincia INT NOT NULL DEFAULT 0,
+  Distrito INT NOT NULL DEFAULT 0
+);
 
+-- Contracts (Activo 'S'/'N', one active contract per employee). Periodo: 1 monthly, 2 yearly,
+-- 3 daily, 4 hourly, 5 weekly. TipoPagamento: 1 cash, 2 cheque, 3 transfer. Moeda: moeda.Codigo.
+DROP TABLE IF EXISTS pessoal_categorias;
+CREATE TABLE pessoal_categorias (
+  ContratoID INT AUTO_INCREMENT PRIMARY KEY,
+  Pers_ID INT NOT NULL,
+  TipoContrato INT NOT NULL DEFAULT 0,
+  CategoriaID INT NOT NULL DEFAULT 0,
+  DtStartContrato DATE NOT NULL,
+  DtEndContrato DATE NOT NULL,
+  Salario DOUBLE NOT NULL DEFAULT 0,
+  Periodo INT NOT NULL DEFAULT 1,
+  DeductINSS TINYINT(1) NOT NULL DEFAULT 1,
+  DeductIRPS TINYINT(1) NOT NULL DEFAULT 1,
+  Moeda VARCHAR(10) NULL,
+  NivelID INT NOT NULL DEFAULT 0,
+  orcID INT NOT NULL DEFAULT 0,
+  AreaID INT NOT NULL DEFAULT 0,
+  areaINSS INT NOT NULL DEFAULT 0,
+  deptID INT NOT NULL DEFAULT 0,
+  SectorID INT NOT NULL DEFAULT 0,
+  ChefeEquipaID INT NOT NULL DEFAULT 0,
+  funcaoID INT NOT NULL DEFAULT 0,
+  EquipaID INT NOT NULL DEFAULT 0,
+  Expatriado TINYINT(1) NOT NULL DEFAULT 0,
+  Subsidio DOUBLE NOT NULL DEFAULT 0,
+  AssistenciaMedica DOUBLE NOT NULL DEFAULT 0,
+  TipoPagamento INT NOT NULL DEFAULT 1,
+  BancoID INT NOT NULL DEFAULT 0,
+  DiasTrab INT NOT NULL DEFAULT 0,
+  HorasTrab DOUBLE NOT NULL DEFAULT 0,
+  UseTimeSheet TINYINT(1) NOT NULL DEFAULT 0,
+  UseTimeSheetRate TINYINT(1) NOT NULL DEFAULT 0,
+  Activo CHAR(1) NOT NULL DEFAULT 'S',
+  Comentario VARCHAR(500) NULL,
+  KEY (Pers_ID)
+);
+
+
+
+
+-- Lookup tables (CGTabelas). frmTabela inserts only the text column: the rest have defaults.
+DROP TABLE IF EXISTS area;
+CREATE TABLE area (xxcod INT AUTO_INCREMENT PRIMARY KEY, Area VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS areainss;
+CREATE TABLE areainss (areaID INT AUTO_INCREMENT PRIMARY KEY, areaINSS VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS categorias;
+CREATE TABLE categorias (CategoriaId INT AUTO_INCREMENT PRIMARY KEY, Categoria VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS departamento;
+CREATE TABLE departamento (deptID INT AUTO_INCREMENT PRIMARY KEY, departamento VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS equipa;
+CREATE TABLE equipa (EquipaID INT AUTO_INCREMENT PRIMARY KEY, Equipa VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS funcao;
+CREATE TABLE funcao (funID INT AUTO_INCREMENT PRIMARY KEY, funcao VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS nivel;
+CREATE TABLE nivel (NivelID INT AUTO_INCREMENT PRIMARY KEY, Nivel VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS orcamento;
+CREATE TABLE orcamento (orcID INT AUTO_INCREMENT PRIMARY KEY, Orcamento VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS tipo_contrato;
+CREATE TABLE tipo_contrato (TipoID INT AUTO_INCREMENT PRIMARY KEY, Contrato VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS tipo_funcionario;
+CREATE TABLE tipo_funcionario (TipoID INT AUTO_INCREMENT PRIMARY KEY, Tipo VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS tipo_bonus;
+CREATE TABLE tipo_bonus (TipoID INT AUTO_INCREMENT PRIMARY KEY, Tipo VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS cidade;
+CREATE TABLE cidade (CidadeID INT AUTO_INCREMENT PRIMARY KEY, Cidade VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS paises;
+CREATE TABLE paises (PaisID INT AUTO_INCREMENT PRIMARY KEY, Pais VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS provincia;
+CREATE TABLE provincia (ProvinciaID INT AUTO_INCREMENT PRIMARY KEY, Provincia VARCHAR(100) NOT NULL);
+DROP TABLE IF EXISTS distrito;
+CREATE TABLE distrito (DistritoID INT AUTO_INCREMENT PRIMARY KEY, Distrito VARCHAR(100) NOT NULL);
 
 -- ==== Payroll and movements ====
 
