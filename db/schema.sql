@@ -143,6 +143,39 @@ CREATE TABLE provincia (ProvinciaID INT AUTO_INCREMENT PRIMARY KEY, Provincia VA
 DROP TABLE IF EXISTS distrito;
 CREATE TABLE distrito (DistritoID INT AUTO_INCREMENT PRIMARY KEY, Distrito VARCHAR(100) NOT NULL);
 
+-- Employees' bank accounts; pessoal_categorias.BancoID names the one a contract pays to.
+DROP TABLE IF EXISTS pessoal_banco;
+CREATE TABLE pessoal_banco (
+  BancoID INT AUTO_INCREMENT PRIMARY KEY,
+  Pers_ID INT NOT NULL,
+  Banco VARCHAR(100) NOT NULL,
+  Conta VARCHAR(50) NOT NULL DEFAULT '',
+  KEY (Pers_ID)
+);
+
+-- Evaluation KPIs and their sub-KPIs (evaluation_subkpi.subId = evaluation.Id; Activo 'S'/'N').
+DROP TABLE IF EXISTS evaluation;
+CREATE TABLE evaluation (Id INT AUTO_INCREMENT PRIMARY KEY, Descricao VARCHAR(200) NOT NULL);
+DROP TABLE IF EXISTS evaluation_subkpi;
+CREATE TABLE evaluation_subkpi (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  subId INT NOT NULL,
+  code VARCHAR(30) NOT NULL DEFAULT '',
+  critical_success_factor VARCHAR(500) NULL,
+  objective VARCHAR(500) NULL,
+  action VARCHAR(500) NULL,
+  weight DOUBLE NOT NULL DEFAULT 0,
+  deadline DATE NULL,
+  measurement VARCHAR(500) NULL,
+  comments VARCHAR(1000) NULL,
+  Activo CHAR(1) NOT NULL DEFAULT 'S',
+  DataInt DATETIME NULL,
+  Operador VARCHAR(50) NULL,
+  EdtData DATETIME NULL,
+  EdtOperador VARCHAR(50) NULL,
+  KEY (subId)
+);
+
 -- ==== Payroll and movements ====
 
 

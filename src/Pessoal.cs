@@ -318,6 +318,82 @@ namespace ObneTix
             cmd.Parameters.AddWithValue("@activo", activo ? "S" : "N");
         }
 
+        PessoalContrato Contrato(int persID)
+        {
+            return new PessoalContrato(cUser).ActiveContrato(new Pessoal(cUser) { PersID = persID });
+        }
+
+        /// <summary>True when an active contract of the employee overlaps the period sDate..eDate.</summary>
+        public bool Contrato_Valido(int persID, DateTime sDate, DateTime eDate)
+        {
+            var c = Contrato(persID);
+            return c != null && c.DtStartContrato <= eDate.Date && c.DtEndContrato >= sDate.Date;
+        }
+
+        /// <summary>1 single, 2 married, 3 widowed, 4 divorced, 5 common-law; 0 for an unknown employee.</summary>
+        public int GetEstadoCivil(int persID)
+        {
+            var p = Retrieve(persID);
+            return p == null ? 0 : (int)p.EstadoCivil;
+        }
+
+        public string GetStrEstadoCivil(int persID)
+        {
+            switch (GetEstadoCivil(persID))
+            {
+                case 1: return "Solteiro(a)";
+                case 2: return "Casado(a)";
+                case 3: return "Viúvo(a)";
+                case 4: return "Divorciado(a)";
+                case 5: return "União de facto";
+                default: return "";
+            }
+        }
+
+        /// <summary>Whether the active contract deducts income tax; false without one.</summary>
+        public bool Deduzir_IRPS(int persID)
+        {
+            var c = Contrato(persID);
+            return c != null && c.DeductIRPS;
+        }
+
+        /// <summary>Whether the active contract deducts social security; false without one.</summary>
+        public bool Deduzir_INSS(int persID)
+        {
+            var c = Contrato(persID);
+            return c != null && c.DeductINSS;
+        }
+
+        /// <summary>
+        /// The month's basic pay from the contract salary (basico) and the active contract's
+        /// period: monthly as it is, yearly a twelfth, daily times the contract's days per month,
+        /// hourly times its hours per month. Without an active contract basico as it is.
+        /// </summary>
+        public double GetSalaryFrequency(int persID, DateTime salDate, double basico)
+        {
+            var c = Contrato(persID);
+            if (c == null)
+                return basico;
+            switch (c.Periodo)
+            {
+                case PERIODO_TRABALHO.ANUAL:
+                    return basico / 12;
+                case PERIODO_TRABALHO.DIARIO:
+                    return basico * c.DiasTrab;
+                case PERIODO_TRABALHO.HORA:
+                    return basico * c.HorasTrab;
+                default:
+                    return basico;
+            }
+        }
+
+        /// <summary>The currency code of the active contract, "" without one.</summary>
+        public string GetSalaryCurrencyStr(int persID)
+        {
+            var c = Contrato(persID);
+            return c?.Moeda?.Codigo ?? "";
+        }
+
         public override bool Equals(object obj)
         {
             return obj is Pessoal p && p.PersID == PersID;
