@@ -127,7 +127,7 @@ CREATE TABLE funcao (funID INT AUTO_INCREMENT PRIMARY KEY, funcao VARCHAR(100) N
 DROP TABLE IF EXISTS nivel;
 CREATE TABLE nivel (NivelID INT AUTO_INCREMENT PRIMARY KEY, Nivel VARCHAR(100) NOT NULL);
 DROP TABLE IF EXISTS orcamento;
-CREATE TABLE orcamento (orcID INT AUTO_INCREMENT PRIMARY KEY, Orcamento VARCHAR(100) NOT NULL);
+CREATE TABLE orcamento (orcID INT PRIMARY KEY, Orcamento VARCHAR(100) NOT NULL);
 DROP TABLE IF EXISTS tipo_contrato;
 CREATE TABLE tipo_contrato (TipoID INT AUTO_INCREMENT PRIMARY KEY, Contrato VARCHAR(100) NOT NULL);
 DROP TABLE IF EXISTS tipo_funcionario;
@@ -142,6 +142,17 @@ DROP TABLE IF EXISTS provincia;
 CREATE TABLE provincia (ProvinciaID INT AUTO_INCREMENT PRIMARY KEY, Provincia VARCHAR(100) NOT NULL);
 DROP TABLE IF EXISTS distrito;
 CREATE TABLE distrito (DistritoID INT AUTO_INCREMENT PRIMARY KEY, Distrito VARCHAR(100) NOT NULL);
+
+-- One row in each table that frmContrato requires and no window edits (funcao has its editor).
+-- frmContrato always saves orcID 0: row 0 lets Calculate_Salary's UPDATE join orcamento.
+INSERT INTO tipo_contrato (Contrato) VALUES ('Prazo certo');
+INSERT INTO categorias (Categoria) VALUES ('Geral');
+INSERT INTO nivel (Nivel) VALUES ('Nível 1');
+INSERT INTO departamento (departamento) VALUES ('Administração');
+INSERT INTO area (Area) VALUES ('Maputo Cidade');
+INSERT INTO areainss (areaINSS) VALUES ('Maputo');
+INSERT INTO equipa (Equipa) VALUES ('Geral');
+INSERT INTO orcamento (orcID, Orcamento) VALUES (0, 'Geral');
 
 -- Employees' bank accounts; pessoal_categorias.BancoID names the one a contract pays to.
 DROP TABLE IF EXISTS pessoal_banco;
