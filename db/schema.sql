@@ -34,6 +34,7 @@ CREATE TABLE pessoal (
   DataNascimento DATE NULL,
   Sexo INT NOT NULL DEFAULT 0,
   EstadoCivil INT NOT NULL DEFAULT 1,
+  Dependentes INT NOT NULL DEFAULT 0,
   TipoDoc INT NOT NULL DEFAULT 0,
   DocumentoIdentificacao VARCHAR(50) NULL,
   NoDocumento VARCHAR(50) NULL,
@@ -178,6 +179,328 @@ CREATE TABLE evaluation_subkpi (
 
 -- ==== Payroll and movements ====
 
+-- Absences: whole days and hours on a date.
+DROP TABLE IF EXISTS pessoal_faltas;
+CREATE TABLE pessoal_faltas (
+  FaltaID INT AUTO_INCREMENT PRIMARY KEY,
+  Pers_ID INT NOT NULL,
+  Data DATE NOT NULL,
+  Dias INT NOT NULL DEFAULT 0,
+  Horas INT NOT NULL DEFAULT 0,
+  Motivo VARCHAR(200) NOT NULL DEFAULT '',
+  Operador VARCHAR(50) NOT NULL DEFAULT '',
+  DataInt TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY (Pers_ID, Data)
+);
+
+-- Bonuses (TipoID: tipo de bonus). ComTaxa: taxed, enters both tax bases; RelFalta: paid in
+-- proportion to the days worked in a month with absences.
+DROP TABLE IF EXISTS pessoal_bonus;
+CREATE TABLE pessoal_bonus (
+  BonusID INT AUTO_INCREMENT PRIMARY KEY,
+  Pers_ID INT NOT NULL,
+  TipoID INT NOT NULL,
+  Data DATE NOT NULL,
+  Valor DOUBLE NOT NULL DEFAULT 0,
+  SujINSS TINYINT(1) NOT NULL DEFAULT 0,
+  SujIRPS TINYINT(1) NOT NULL DEFAULT 0,
+  ComTaxa TINYINT(1) NOT NULL DEFAULT 0,
+  RelFalta TINYINT(1) NOT NULL DEFAULT 0,
+  Operador VARCHAR(50) NOT NULL DEFAULT '',
+  DataInt TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY (Pers_ID, Data)
+);
+
+-- The bonuses of a salary batch, stored under the batch's end date; ValorPago after absence.
+DROP TABLE IF EXISTS talaobonus;
+CREATE TABLE talaobonus (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  batchNo VARCHAR(50) NOT NULL,
+  Pers_ID INT NOT NULL,
+  Data DATE NOT NULL,
+  BonusID INT NOT NULL,
+  TipoID INT NOT NULL,
+  Valor DOUBLE NOT NULL,
+  ValorPago DOUBLE NOT NULL,
+  SujINSS TINYINT(1) NOT NULL,
+  SujIRPS TINYINT(1) NOT NULL,
+  ComTaxa TINYINT(1) NOT NULL,
+  RelFalta TINYINT(1) NOT NULL,
+  KEY (Pers_ID, Data)
+);
+
+-- Discounts. Deduct: the payslip line, 0 Descontos, 1 to 4 Deduct1 to Deduct4.
+DROP TABLE IF EXISTS pessoal_desconto;
+CREATE TABLE pessoal_desconto (
+  DescontoID INT AUTO_INCREMENT PRIMARY KEY,
+  Pers_ID INT NOT NULL,
+  Data DATE NOT NULL,
+  Descricao VARCHAR(200) NOT NULL DEFAULT '',
+  Valor DOUBLE NOT NULL DEFAULT 0,
+  NaoSujIRPS TINYINT(1) NOT NULL DEFAULT 0,
+  NaoSujINSS TINYINT(1) NOT NULL DEFAULT 0,
+  FPT TINYINT(1) NOT NULL DEFAULT 0,
+  Deduct INT NOT NULL DEFAULT 0,
+  Operador VARCHAR(50) NOT NULL DEFAULT '',
+  DataInt TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY (Pers_ID, Data)
+);
+
+-- The discounts of a salary batch, by month.
+DROP TABLE IF EXISTS talaodesconto;
+CREATE TABLE talaodesconto (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  batchNo VARCHAR(50) NOT NULL,
+  Pers_ID INT NOT NULL,
+  Mes INT NOT NULL,
+  Ano INT NOT NULL,
+  DescontoID INT NOT NULL,
+  Descricao VARCHAR(200) NOT NULL,
+  Valor DOUBLE NOT NULL,
+  NaoSujIRPS TINYINT(1) NOT NULL,
+  NaoSujINSS TINYINT(1) NOT NULL,
+  FPT TINYINT(1) NOT NULL,
+  Deduct INT NOT NULL,
+  KEY (Pers_ID, Ano, Mes)
+);
+
+-- Overtime. Tipo: 0 at 50%, 1 at 100%.
+DROP TABLE IF EXISTS pessoal_horas_extra;
+CREATE TABLE pessoal_horas_extra (
+  HoraID INT AUTO_INCREMENT PRIMARY KEY,
+  Pers_ID INT NOT NULL,
+  Data DATE NOT NULL,
+  Tipo INT NOT NULL DEFAULT 0,
+  Horas DOUBLE NOT NULL DEFAULT 0,
+  Valor DOUBLE NOT NULL DEFAULT 0,
+  Operador VARCHAR(50) NOT NULL DEFAULT '',
+  DataInt TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY (Pers_ID, Data)
+);
+
+-- The overtime lines of a salary batch.
+DROP TABLE IF EXISTS talaohoras;
+CREATE TABLE talaohoras (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Ano INT NOT NULL,
+  Pers_ID INT NOT NULL,
+  batchNo VARCHAR(50) NOT NULL,
+  Descricao VARCHAR(50) NOT NULL,
+  Valor DOUBLE NOT NULL,
+  Quantidade DOUBLE NOT NULL,
+  Moeda VARCHAR(10) NOT NULL,
+  KEY (batchNo)
+);
+
+-- Hours worked by date.
+DROP TABLE IF EXISTS pessoal_timesheet;
+CREATE TABLE pessoal_timesheet (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Pers_ID INT NOT NULL,
+  Data DATE NOT NULL,
+  Horas DOUBLE NOT NULL DEFAULT 0,
+  KEY (Pers_ID, Data)
+);
+
+-- Leave register (TipoID: leave type); Valor is the amount paid for the leave, in Moeda.
+DROP TABLE IF EXISTS controle_ferias;
+CREATE TABLE controle_ferias (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Pers_ID INT NOT NULL,
+  TipoID INT NOT NULL,
+  DataInicio DATE NOT NULL,
+  DataFim DATE NOT NULL,
+  Dias INT NOT NULL DEFAULT 0,
+  Valor DOUBLE NOT NULL DEFAULT 0,
+  Moeda VARCHAR(10) NOT NULL DEFAULT '',
+  Operador VARCHAR(50) NOT NULL DEFAULT '',
+  DataInt TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  KEY (Pers_ID, DataInicio)
+);
+
+-- Income-tax brackets, kept by the user. Tabela: IRPS (years 2003 to 2020), IRPS2019 (from
+-- 2021), IRT (up to 2002). A bracket holds amounts above LimiteInferior up to LimiteSuperior
+-- (NULL: no upper limit); tax = ParcelaFixa + (amount - LimiteInferior) * Taxa / 100.
+-- Dependentes: the row applies to employees with at least that many dependants (the largest
+-- such number is used).
+DROP TABLE IF EXISTS irps_escaloes;
+CREATE TABLE irps_escaloes (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Tabela VARCHAR(20) NOT NULL,
+  Dependentes INT NOT NULL DEFAULT 0,
+  LimiteInferior DOUBLE NOT NULL,
+  LimiteSuperior DOUBLE NULL,
+  Taxa DOUBLE NOT NULL,
+  ParcelaFixa DOUBLE NOT NULL DEFAULT 0
+);
+INSERT INTO irps_escaloes (Tabela, Dependentes, LimiteInferior, LimiteSuperior, Taxa, ParcelaFixa) VALUES
+  ('IRPS', 0, 0, 20250, 0, 0),
+  ('IRPS', 0, 20250, 20750, 10, 0),
+  ('IRPS', 0, 20750, 50000, 15, 50),
+  ('IRPS', 0, 50000, 100000, 20, 4437.5),
+  ('IRPS', 0, 100000, 250000, 25, 14437.5),
+  ('IRPS', 0, 250000, NULL, 32, 51937.5),
+  ('IRPS', 1, 0, 20250, 0, 0),
+  ('IRPS', 1, 20250, 20750, 10, 0),
+  ('IRPS', 1, 20750, 50000, 15, 0),
+  ('IRPS', 1, 50000, 100000, 20, 4387.5),
+  ('IRPS', 1, 100000, 250000, 25, 14387.5),
+  ('IRPS', 1, 250000, NULL, 32, 51887.5),
+  ('IRPS2019', 0, 0, 22500, 0, 0),
+  ('IRPS2019', 0, 22500, 50000, 15, 0),
+  ('IRPS2019', 0, 50000, 100000, 20, 4125),
+  ('IRPS2019', 0, 100000, 250000, 25, 14125),
+  ('IRPS2019', 0, 250000, NULL, 32, 51625),
+  ('IRT', 0, 0, 1000000, 0, 0),
+  ('IRT', 0, 1000000, 5000000, 10, 0),
+  ('IRT', 0, 5000000, NULL, 20, 400000);
+
+-- Payslips of the month being processed (one row per employee and batch).
+DROP TABLE IF EXISTS talaovencmzm;
+CREATE TABLE talaovencmzm (
+  talID INT AUTO_INCREMENT PRIMARY KEY,
+  batchNo VARCHAR(50) NOT NULL,
+  Pers_ID INT NOT NULL,
+  Nome VARCHAR(200) NULL,
+  EstadoCivil VARCHAR(50) NULL,
+  Codigo VARCHAR(20) NULL,
+  Funcoes VARCHAR(100) NULL,
+  Funcao VARCHAR(100) NULL,
+  Equipa VARCHAR(100) NULL,
+  Departamento VARCHAR(100) NULL,
+  Quadro VARCHAR(100) NULL,
+  ChefeEquipa VARCHAR(200) NULL,
+  Bruto DOUBLE NOT NULL DEFAULT 0,
+  Salary13 DOUBLE NOT NULL DEFAULT 0,
+  Moeda VARCHAR(10) NULL,
+  Cambio DOUBLE NOT NULL DEFAULT 1,
+  Mes INT NOT NULL,
+  Ano INT NOT NULL,
+  Categoria VARCHAR(100) NULL,
+  Nivel VARCHAR(100) NULL,
+  Sector VARCHAR(100) NULL,
+  NoFaltas DOUBLE NOT NULL DEFAULT 0,
+  Presencas DOUBLE NOT NULL DEFAULT 0,
+  HorasTrab DOUBLE NOT NULL DEFAULT 0,
+  Horas_A DOUBLE NOT NULL DEFAULT 0,
+  Horas_B DOUBLE NOT NULL DEFAULT 0,
+  HorasExtra DOUBLE NOT NULL DEFAULT 0,
+  Ferias DOUBLE NOT NULL DEFAULT 0,
+  Premios DOUBLE NOT NULL DEFAULT 0,
+  BonusSujINSS DOUBLE NOT NULL DEFAULT 0,
+  BonusSujIRPS DOUBLE NOT NULL DEFAULT 0,
+  Faltas DOUBLE NOT NULL DEFAULT 0,
+  Subsidios DOUBLE NOT NULL DEFAULT 0,
+  FPT DOUBLE NOT NULL DEFAULT 0,
+  Descontos DOUBLE NOT NULL DEFAULT 0,
+  IRPS DOUBLE NOT NULL DEFAULT 0,
+  Tbl_IRPS VARCHAR(20) NULL,
+  Indx_IRPS DOUBLE NOT NULL DEFAULT 0,
+  INSS DOUBLE NOT NULL DEFAULT 0,
+  INSS4 DOUBLE NOT NULL DEFAULT 0,
+  Liquido DOUBLE NOT NULL DEFAULT 0,
+  LiquidoRnd DOUBLE NOT NULL DEFAULT 0,
+  TipoPagamento VARCHAR(20) NULL,
+  DataTrans DATE NULL,
+  NoCheque VARCHAR(50) NULL,
+  Banco VARCHAR(100) NULL,
+  Conta VARCHAR(50) NULL,
+  Responsavel VARCHAR(50) NULL,
+  Data DATE NULL,
+  AreaFiscal VARCHAR(100) NULL,
+  AreaINSS VARCHAR(100) NULL,
+  Orcamento VARCHAR(100) NULL,
+  Empresa VARCHAR(200) NULL,
+  TS TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Deduct1 DOUBLE NOT NULL DEFAULT 0,
+  Deduct2 DOUBLE NOT NULL DEFAULT 0,
+  Deduct3 DOUBLE NOT NULL DEFAULT 0,
+  Deduct4 DOUBLE NOT NULL DEFAULT 0,
+  Deduct5 DOUBLE NOT NULL DEFAULT 0,
+  DeductSujINSS DOUBLE NOT NULL DEFAULT 0,
+  DeductSujIRPS DOUBLE NOT NULL DEFAULT 0,
+  SalSujINSS DOUBLE NOT NULL DEFAULT 0,
+  SalSujIRPS DOUBLE NOT NULL DEFAULT 0,
+  KEY (Ano, Mes),
+  KEY (batchNo)
+);
+
+-- Closed payslips (Finalize_Salary copies talaovencmzm here); the payslip report reads them.
+DROP TABLE IF EXISTS talaovencfinal;
+CREATE TABLE talaovencfinal LIKE talaovencmzm;
+
+-- Salary history (Finalize_Salary). MoedaID holds the currency code.
+DROP TABLE IF EXISTS pessoal_salario;
+CREATE TABLE pessoal_salario (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  BatchCode VARCHAR(50) NOT NULL,
+  Pers_ID INT NOT NULL,
+  Vencimento_Base DOUBLE NOT NULL DEFAULT 0,
+  MoedaID VARCHAR(10) NULL,
+  Cambio DOUBLE NOT NULL DEFAULT 1,
+  Mes INT NOT NULL,
+  ano INT NOT NULL,
+  Dias_Presenca DOUBLE NOT NULL DEFAULT 0,
+  Dias_Falta DOUBLE NOT NULL DEFAULT 0,
+  Horas_150 DOUBLE NOT NULL DEFAULT 0,
+  Horas_200 DOUBLE NOT NULL DEFAULT 0,
+  Horas_Extra DOUBLE NOT NULL DEFAULT 0,
+  Bonus DOUBLE NOT NULL DEFAULT 0,
+  Medicamentos DOUBLE NOT NULL DEFAULT 0,
+  Subsidio DOUBLE NOT NULL DEFAULT 0,
+  Desconto DOUBLE NOT NULL DEFAULT 0,
+  Seguranca_Social DOUBLE NOT NULL DEFAULT 0,
+  Seguranca_Social_Empresa DOUBLE NOT NULL DEFAULT 0,
+  IRT DOUBLE NOT NULL DEFAULT 0,
+  Liquido DOUBLE NOT NULL DEFAULT 0,
+  Authorisador VARCHAR(50) NULL,
+  Data DATE NULL,
+  DataInt TIMESTAMP NULL,
+  KEY (BatchCode),
+  KEY (Pers_ID)
+);
+
+-- Standing bonuses of each employee (up to four types and amounts) and their currency.
+DROP TABLE IF EXISTS pessoal_salary_bonus;
+CREATE TABLE pessoal_salary_bonus (
+  Pers_ID INT PRIMARY KEY,
+  TipoBonus INT NULL,
+  ValorBonus DOUBLE NOT NULL DEFAULT 0,
+  TipoBonus_1 INT NULL,
+  ValorBonus_1 DOUBLE NOT NULL DEFAULT 0,
+  TipoBonus_2 INT NULL,
+  ValorBonus_2 DOUBLE NOT NULL DEFAULT 0,
+  TipoBonus_3 INT NULL,
+  ValorBonus_3 DOUBLE NOT NULL DEFAULT 0,
+  Moeda VARCHAR(10) NULL
+);
+
+-- Appraisals: KPIId is the sub-KPI (evaluation_subkpi) appraised.
+DROP TABLE IF EXISTS pessoal_appraisal;
+CREATE TABLE pessoal_appraisal (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  PersId INT NOT NULL,
+  KPIId INT NOT NULL,
+  Data DATE NOT NULL,
+  Appraisee DOUBLE NOT NULL DEFAULT 0,
+  Appraisor DOUBLE NOT NULL DEFAULT 0,
+  Final_Score DOUBLE NOT NULL DEFAULT 0,
+  Comments_Appraisee VARCHAR(1000) NOT NULL DEFAULT '',
+  Comments_Appraisor VARCHAR(1000) NOT NULL DEFAULT '',
+  Operador VARCHAR(50) NOT NULL DEFAULT '',
+  DataInt TIMESTAMP NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  EdtOperador VARCHAR(50) NOT NULL DEFAULT '',
+  KEY (KPIId)
+);
+
+-- Organogram: who manages whom, by department.
+DROP TABLE IF EXISTS pessoal_organograma;
+CREATE TABLE pessoal_organograma (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  DeptID INT NOT NULL,
+  ManagerID INT NOT NULL,
+  Pers_ID INT NOT NULL
+);
 
 
 -- ==== Windows: evaluation, documents, leave types ====

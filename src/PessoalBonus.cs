@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using CliBase;
+using MySql.Data.MySqlClient;
+
+namespace ObneTix
+{
+    /// <summary>
+    /// An employee's bonus (table pessoal_bonus) of a bonus type (TipoBonus). Flags: subject to
+    /// INSS, subject to IRPS, taxed (enters both tax bases whatever the other two flags say) and
+    /// related to absence (paid in proportion to the days worked when the month has absences).
+    /// A salary batch stores the month's bonuses in talaobonus under the batch's end date; the
+    /// totals by date read those stored rows.
+    /// </summary>
+    public class PessoalBonus : PayrollData
+    {
+        public int BonusID { get; set; }
+        public int PersID { get; set; }
+        public int TipoID { get; set; }
+        public DateTime Data { get; set; }
+        public double Valor { get; set; }
+        public bool SujINSS { get; set; }
+        public bool SujIRPS { get; set; }
+        public bool ComTaxa { get; set; }
+        public bool RelFalta { get; set; }
+
+        public PessoalBonus(System_Users hUser) : base(hUser) { }
+
+        /// <summary>
+        /// Stores the bonuses of date's month for the batch under date, replacing what was stored
+        /// before for that employee and date. ValorPago is the amount after absence.
+        /// </summary>
+        public bool StoreBonus(string batchNo, int persID, DateTime date, int faltas, int dias)
+        {
+            Execute("DELETE FROM talaobonus WHERE Pers_ID=@id AND Data=@date", "@id", persID, "@date", date.Date);
+            return Execute("INSERT INTO talaobonus (batchNo, Pers_ID, Data, BonusID, TipoID, Valor, ValorPago, SujINSS, SujIRPS, ComTaxa, RelFalta) "
+                + "SELECT @batch, Pers_ID, @date, BonusID, TipoID, Valor, "
+                + "IF(RelFalta=1 AND @faltas>0, Valor*GREATEST(@dias,0)/(GREATEST(@dias,0)+@faltas), Valor), SujINSS, SujIRPS, ComTaxa, RelFalta "
+                + "FROM pessoal_bonus WHERE Pers_ID=@id AND MONTH(Data)=@m AND YEAR(Data)=@y",
+                "@batch", batchNo ?? "", "@id", persID, "@date", date.Date, "@faltas", faltas, "@dias", dias, "@m", date.Month, "@y", date.Year);
+        }
+
+        double Stored(string where, int persID, DateTime date)
+        {
+            return Total("SELECT SUM(Valor) FROM talaobonus WHERE Pers_ID=@id AND Data=@date" + where, "@id", persID, "@date", date.Date);
+        }
+
+        public double TotalBonus(int persID, DateTime date) { return Stored("", persID, date); }
+
+        public double TotalBonusSujINSS(int persID, DateTime date) { return Stored(" AND SujINSS=1 AND ComTaxa=0", persID, date); }
+
+        public double TotalBonusSujIRPS(int persID, DateTime date) { return Stored(" AND SujIRPS=1 AND ComTaxa=0", persID, date); }
+
+        public double TotalBonusSemTaxa(int persID, DateTime date) { return Stored(" AND ComTaxa=0", persID, date); }
+
+        public double TotalBonusComTaxa(int persID, DateTime date) { return Stored(" AND ComTaxa=1", persID, date); }
+
+        /// <summary>The absence-related bonuses paid in full: the figure for a month without absence.</summary>
+        public double TotalBonusFaltaInvalida(int persID, DateTime date) { return Stored(" AND RelFalta=1", persID, date); }
+
+        public double TotalBonusNaoRelFaltas(int persID, DateTime date) { return Stored(" AND RelFalta=0", persID, date); }
+
+        /// <summary>The absence-related bonuses for dias worked out of dias + faltas.</summary>
+        public double TotalBonusFaltaDias(int persID, DateTime date, int dias, int faltas)
+        {
+            if (dias <= 0) return 0;
+            return Stored(" AND RelFalta=1", persID, date) * dias / (dias + faltas);
+        }
+
+        /// <summary>The bonuses recorded between s and e.</summary>
+        public double TotalBonus(int persID, DateTime s, DateTime e)
+        {
+            return Total("SELECT SUM(Valor) FROM pessoal_bonus WHERE Pers_ID=@id AND Data BETWEEN @s AND @e",
+                "@id", persID, "@s", s.Date, "@e", e.Date);
+        }
+
+        public bool Insert(int persID, int tipoID, DateTime data, double valor, bool sujINSS, bool sujIRPS, bool comTaxa, bool relFalta)
+        {
+            return Execute("INSERT INTO pessoal_bonus (Pers_ID, TipoID, Data, Valor, SujINSS, SujIRPS, ComTaxa, RelFalta, Operador) "
+                + "VALUES (@id, @tipo, @data, @valor, @inss, @irps, @taxa, @falta, @op)",
+                "@id", persID, "@tipo", tipoID, "@data", data.Date, "@valor", valor, "@inss", sujINSS, "@irps", sujIRPS,
+                "@taxa", comTaxa, "@falta", relFalta, "@op", UserName());
+        }
+
+        public List<PessoalBonus> Lista(int persID)
+        {
+            var list = new List<PessoalBonus>();
+            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
+            {
+                try
+                {
+                    conn.Open();
+                    using (var cmd = Command("SELECT BonusID, Pers_ID, TipoID, Data, Valor, SujINSS, SujIRPS, ComTaxa, RelFalta FROM pessoal_bonus WHERE Pers_ID=@id ORDER BY Data", conn, "@id", persID))
+                    using (var rs = cmd.ExecuteReader())
+                        while (rs.Read())
+                            list.Add(new PessoalBonus(cUser)
+                            {
+                                BonusID = rs.GetInt32(0),
+                                PersID = rs.GetInt32(1),
+                                TipoID = rs.GetInt32(2),
+                                Data = rs.GetDateTime(3),
+                                Valor = rs.GetDouble(4),
+                                SujINSS = rs.GetBoolean(5),
+                                SujIRPS = rs.GetBoolean(6),
+                                ComTaxa = rs.GetBoolean(7),
+                                RelFalta = rs.GetBoolean(8)
+                            });
+                }
+                catch (Exception ex)
+                {
+                    OnNotify(EventArgs.Empty, ex.Message);
+                }
+            }
+            return list;
+        }
+    }
+}
