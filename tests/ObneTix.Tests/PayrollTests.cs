@@ -12,8 +12,8 @@ namespace ObneTix.Tests
 
         // Ana (30000 over 22 days and 176 hours, single), Bruno (20000, married), Carla (contract ended 2023).
         const string Staff =
-            "INSERT INTO area (xxcod, Area) VALUES (1, 'Maputo Cidade'); INSERT INTO areainss (areaID, areaINSS) VALUES (1, 'Maputo');" +
-            "INSERT INTO categorias (CategoriaId, Categoria) VALUES (1, 'Técnico'); INSERT INTO departamento (deptID, departamento) VALUES (1, 'Finanças');" +
+            "REPLACE INTO area (xxcod, Area) VALUES (1, 'Maputo Cidade'); REPLACE INTO areainss (areaID, areaINSS) VALUES (1, 'Maputo');" +
+            "REPLACE INTO categorias (CategoriaId, Categoria) VALUES (1, 'Técnico'); REPLACE INTO departamento (deptID, departamento) VALUES (1, 'Finanças');" +
             "INSERT INTO funcao (funID, funcao) VALUES (1, 'Contabilista'); INSERT INTO orcamento (orcID, Orcamento) VALUES (1, 'Geral');" +
             "INSERT INTO pessoal (Pers_ID, Codigo, Nome, Apelido, DataNascimento, Sexo, EstadoCivil, xxcod) VALUES " +
             "(1, 'A1', 'Ana', 'Silva', '1985-05-01', 1, 1, 1), (2, 'B2', 'Bruno', 'Costa', '1980-01-01', 0, 2, 1), (3, 'C3', 'Carla', 'Dias', '1990-01-01', 1, 1, 1);" +
