@@ -83,10 +83,12 @@ namespace ObneTix.Tests
             return false;
         }
 
-        static string AllText(Control c)
+        // Mono's message box draws its text: it is read from the form's private string fields.
+        static string AllText(Form f)
         {
-            string s = c is Button ? "" : c.Text;
-            foreach (Control x in c.Controls) s += " " + AllText(x);
+            string s = f.Text;
+            foreach (var field in f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+                if (field.FieldType == typeof(string)) s += " " + field.GetValue(f);
             return s;
         }
 

@@ -1,0 +1,196 @@
+// Stand-in for the DotNetBar control suite (namespaces DevComponents.*): not the real product.
+// Each control is the matching Windows Forms control; style and colour settings are only stored.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public class Office2007Form : Form
+    {
+    }
+
+    public class Office2007RibbonForm : Office2007Form
+    {
+    }
+
+    /// <summary>A Button that shows its image left of its text.</summary>
+    public class ButtonX : Button
+    {
+        public ButtonX()
+        {
+            ImageAlign = ContentAlignment.MiddleLeft;
+            TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+
+        public eButtonColor ColorTable { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+    }
+
+    public class LabelX : Label
+    {
+        public ItemStyle BackgroundStyle { get; } = new ItemStyle();
+    }
+}
+
+namespace DevComponents.DotNetBar.Controls
+{
+    public class TextBoxX : TextBox
+    {
+        public ItemStyle Border { get; } = new ItemStyle();
+        public bool FocusHighlightEnabled { get; set; }
+    }
+
+    /// <summary>A ComboBox that draws its own items when DrawMode is an owner-draw mode.</summary>
+    public class ComboBoxEx : ComboBox
+    {
+        public bool FocusHighlightEnabled { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
+    }
+
+    /// <summary>
+    /// A CheckBox. CheckValue is "Y" when checked and "N" when not; setting it to "Y" (any case) or
+    /// true checks the box, any other value clears it.
+    /// </summary>
+    public class CheckBoxX : CheckBox
+    {
+        public ItemStyle BackgroundStyle { get; } = new ItemStyle();
+        public eCheckBoxPosition CheckBoxPosition { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+        public Color TextColor { get; set; }
+
+        public object CheckValue
+        {
+            get { return Checked ? "Y" : "N"; }
+            set
+            {
+                if (value is bool)
+                    Checked = (bool)value;
+                else
+                    Checked = string.Equals(Convert.ToString(value), "Y", StringComparison.OrdinalIgnoreCase);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A panel with a title bar that shows its Text. Controls added to it go into an inner panel
+    /// below the title, so their locations count from the top of that inner area.
+    /// </summary>
+    public class GroupPanel : Panel
+    {
+        private readonly Panel content;
+
+        public GroupPanel()
+        {
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+            content = new Panel();
+            content.Dock = DockStyle.Fill;
+            content.Click += delegate(object sender, EventArgs e) { OnClick(e); };
+            Controls.Add(content);
+            UpdatePadding();
+        }
+
+        public Color CanvasColor { get; set; }
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+        public ItemStyle Style { get; } = new ItemStyle();
+        public ItemStyle StyleMouseDown { get; } = new ItemStyle();
+        public ItemStyle StyleMouseOver { get; } = new ItemStyle();
+
+        private int TitleHeight
+        {
+            get { return Font.Height + 6; }
+        }
+
+        protected override ControlCollection CreateControlsInstance()
+        {
+            return new GroupControlCollection(this);
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            UpdatePadding();
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Rectangle title = new Rectangle(0, 0, Width, TitleHeight);
+            e.Graphics.FillRectangle(SystemBrushes.ControlLight, title);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
+            e.Graphics.DrawLine(SystemPens.ControlDark, 0, TitleHeight - 1, Width - 1, TitleHeight - 1);
+            TextRenderer.DrawText(e.Graphics, Text, Font, title, ForeColor,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis);
+        }
+
+        private void UpdatePadding()
+        {
+            Padding = new Padding(1, TitleHeight, 1, 1);
+        }
+
+        private class GroupControlCollection : ControlCollection
+        {
+            private readonly GroupPanel group;
+
+            public GroupControlCollection(GroupPanel owner) : base(owner)
+            {
+                group = owner;
+            }
+
+            public override void Add(Control value)
+            {
+                if (group.content == null || value == group.content)
+                    base.Add(value);
+                else
+                    group.content.Controls.Add(value);
+            }
+
+            public override void Remove(Control value)
+            {
+                if (value != null && group.content != null && value.Parent == group.content)
+                    group.content.Controls.Remove(value);
+                else
+                    base.Remove(value);
+            }
+        }
+    }
+
+    public class DataGridViewX : DataGridView
+    {
+    }
+
+    /// <summary>A text column for numbers.</summary>
+    public class DataGridViewDoubleInputColumn : DataGridViewTextBoxColumn
+    {
+        public ItemStyle BackgroundStyle { get; } = new ItemStyle();
+        public double Increment { get; set; }
+    }
+
+    public class DataGridViewComboBoxExColumn : DataGridViewComboBoxColumn
+    {
+        public int DropDownHeight { get; set; }
+        public ComboBoxStyle DropDownStyle { get; set; }
+        public ImeMode ImeMode { get; set; }
+        public bool IntegralHeight { get; set; }
+        public int ItemHeight { get; set; }
+        public RightToLeft RightToLeft { get; set; }
+    }
+}
