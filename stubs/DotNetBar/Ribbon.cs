@@ -3,6 +3,7 @@
 // buttons (when CaptionVisible) and a row of tabs above the panel of the selected tab; a RibbonBar
 // shows one Button per item and its Text as a title. A button whose item has sub items opens a
 // menu of them from the arrow strip at its bottom (from anywhere when AutoExpandOnClick is set).
+// Buttons that do not fit in a RibbonPanel are listed in the menu of a button at its right edge.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -249,18 +250,86 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>The page of a tab; it holds the tab's RibbonBars.</summary>
+    /// <summary>
+    /// The page of a tab; it holds the tab's RibbonBars. When the bars are wider than the panel, a
+    /// button at its right edge opens a menu of the items whose buttons do not fit.
+    /// </summary>
     public class RibbonPanel : Panel
     {
+        private const int OverflowWidth = 18;
+        private readonly Button overflow;
+        private readonly ContextMenuStrip overflowMenu = new ContextMenuStrip();
+        private bool arranging;
+
         public RibbonPanel()
         {
             Dock = DockStyle.Fill;
+            overflow = new Button();
+            overflow.Text = "\u00BB";
+            overflow.TabStop = false;
+            overflow.Visible = false;
+            overflow.Click += delegate { ShowOverflowMenu(); };
+            Controls.Add(overflow);
         }
 
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
         public ItemStyle Style { get; } = new ItemStyle();
         public ItemStyle StyleMouseDown { get; } = new ItemStyle();
         public ItemStyle StyleMouseOver { get; } = new ItemStyle();
+
+        private List<BaseItem> CutOffItems()
+        {
+            List<BaseItem> cutOff = new List<BaseItem>();
+            int limit = ClientSize.Width - OverflowWidth;
+            foreach (Control control in Controls)
+            {
+                RibbonBar bar = control as RibbonBar;
+                if (bar == null || !bar.Visible)
+                    continue;
+                foreach (ItemButton button in bar.Buttons)
+                {
+                    if (button.Item.Visible && bar.Left + button.Right > limit)
+                        cutOff.Add(button.Item);
+                }
+            }
+            return cutOff;
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (arranging)
+                return;
+            arranging = true;
+            try
+            {
+                bool show = CutOffItems().Count > 0;
+                overflow.SetBounds(ClientSize.Width - OverflowWidth, 0, OverflowWidth, ClientSize.Height);
+                overflow.Visible = show;
+                if (show)
+                    overflow.BringToFront();
+            }
+            finally
+            {
+                arranging = false;
+            }
+        }
+
+        private void ShowOverflowMenu()
+        {
+            while (overflowMenu.Items.Count > 0)
+                overflowMenu.Items[0].Dispose();
+            ItemButton.FillMenu(overflowMenu.Items, CutOffItems());
+            if (overflowMenu.Items.Count > 0)
+                overflowMenu.Show(overflow, new Point(0, overflow.Height));
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                overflowMenu.Dispose();
+            base.Dispose(disposing);
+        }
     }
 
     /// <summary>
@@ -296,6 +365,11 @@ namespace DevComponents.DotNetBar
         public eDotNetBarStyle Style { get; set; }
         public ItemStyle TitleStyle { get; } = new ItemStyle();
         public ItemStyle TitleStyleMouseOver { get; } = new ItemStyle();
+
+        internal IEnumerable<ItemButton> Buttons
+        {
+            get { return buttons; }
+        }
 
         private int TitleHeight
         {
@@ -679,7 +753,7 @@ namespace DevComponents.DotNetBar
         {
             int imageWidth = Image != null ? Image.Width : 0;
             if (large)
-                return Math.Max(48, Math.Max(imageWidth, WrappedTextWidth(Text)) + 16);
+                return Math.Max(44, Math.Max(imageWidth, WrappedTextWidth(Text)) + 12);
             return imageWidth + TextRenderer.MeasureText(Text, Font).Width + 12 + (ShowsArrow ? Strip : 0);
         }
 
@@ -768,7 +842,7 @@ namespace DevComponents.DotNetBar
         }
 
         /// <summary>Adds a menu entry per visible item; containers are listed in place, after a separator.</summary>
-        private static void FillMenu(ToolStripItemCollection target, BaseItemCollection items)
+        internal static void FillMenu(ToolStripItemCollection target, IEnumerable<BaseItem> items)
         {
             foreach (BaseItem sub in items)
             {

@@ -68,19 +68,12 @@ namespace ObneTix.Tests
                 {
                     if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
                     Texts.Add(AllText(f));
-                    f.DialogResult = f.Controls.Count > 0 && HasButton(f, Answer) ? Answer : DialogResult.OK;
+                    f.DialogResult = Answer;
                     f.Close();
                     return;
                 }
             };
             timer.Start();
-        }
-
-        static bool HasButton(Control c, DialogResult r)
-        {
-            foreach (Control x in c.Controls)
-                if ((x is Button b && b.DialogResult == r) || HasButton(x, r)) return true;
-            return false;
         }
 
         // Mono's message box draws its text: it is read from the form's private string fields.
