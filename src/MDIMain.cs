@@ -375,8 +375,13 @@ using System;
 
             private void btnFichaIndividual_Click(object sender, EventArgs e)
             {
-
-
+                using (Pessoal per = new Pessoal(cUser))
+                {
+                    CRViewer vw = new CRViewer();
+                    vw.FichaIndividual(per.ListaActivo(), new global::CGTabelas.CidadeMorada(cUser).Lista(), new global::CGTabelas.PaisNascimento(cUser).Lista(),
+                        new global::CGTabelas.Provincia(cUser).Lista(), new global::CGTabelas.Distrito(cUser).Lista());
+                    vw.Show();
+                }
             }
 
             private void btnListaBonus_Click(object sender, EventArgs e)
@@ -539,7 +544,7 @@ using System;
 			private void btnOrganograma_Click(object sender, EventArgs e)
             {
 
-                frmOrganogramForm frm = new frmOrganogramForm(cUser);
+                frmPessoal_Organograma frm = new frmPessoal_Organograma(cUser);
                 frm.MdiParent = this;
                 frm.Show();
             }

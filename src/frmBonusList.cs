@@ -201,6 +201,7 @@ namespace ObneTix
             Valor = Convert.ToDecimal(cellValor.Value.ToString());
             // The type cell's value goes through its string form, so it must parse as an integer.
             TipoBonusID = Convert.ToInt32(cellTipoBonus.Value.ToString());
+            new PessoalBonus(cUser).Insert(PersID, TipoBonusID, dtBonus.Value, (double)Valor, true, true, false, false);
           }
           else
           {
@@ -349,7 +350,8 @@ namespace ObneTix
       // 
       // cboTipoBonus
       // 
-      this.cboTipoBonus.DisplayMember = "Text";
+      this.cboTipoBonus.DisplayMember = "Tipo";
+      this.cboTipoBonus.ValueMember = "TipoID";
       this.cboTipoBonus.DropDownHeight = 106;
       this.cboTipoBonus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.cboTipoBonus.DropDownWidth = 122;
