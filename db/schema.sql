@@ -516,6 +516,10 @@ CREATE TABLE pessoal_organograma (
 
 -- ==== Windows: evaluation, documents, leave types ====
 
+-- leave types
+DROP TABLE IF EXISTS tipo_ferias;
+CREATE TABLE tipo_ferias (TipoID INT AUTO_INCREMENT PRIMARY KEY, Tipo VARCHAR(100) NOT NULL);
+
 
 
 SET FOREIGN_KEY_CHECKS = 1;

@@ -15,6 +15,8 @@ namespace ObneTix
         public int PersID { get; set; }
         public string Nome { get; set; }
         public int TipoID { get; set; }
+        /// <summary>The leave type's name (table tipo_ferias).</summary>
+        public string Tipo { get; set; }
         public DateTime DataInicio { get; set; }
         public DateTime DataFim { get; set; }
         public int Dias { get; set; }
@@ -50,8 +52,8 @@ namespace ObneTix
                 try
                 {
                     conn.Open();
-                    using (var cmd = Command("SELECT f.ID, f.Pers_ID, TRIM(CONCAT(p.Nome, ' ', p.Apelido)), f.TipoID, f.DataInicio, f.DataFim, f.Dias, f.Valor, f.Moeda "
-                        + "FROM controle_ferias f LEFT JOIN pessoal p ON p.Pers_ID = f.Pers_ID " + tail, conn, args))
+                    using (var cmd = Command("SELECT f.ID, f.Pers_ID, TRIM(CONCAT(p.Nome, ' ', p.Apelido)), f.TipoID, f.DataInicio, f.DataFim, f.Dias, f.Valor, f.Moeda, t.Tipo "
+                        + "FROM controle_ferias f LEFT JOIN pessoal p ON p.Pers_ID = f.Pers_ID LEFT JOIN tipo_ferias t ON t.TipoID = f.TipoID " + tail, conn, args))
                     using (var rs = cmd.ExecuteReader())
                         while (rs.Read())
                             list.Add(new ControleFerias(cUser)
@@ -64,7 +66,8 @@ namespace ObneTix
                                 DataFim = rs.GetDateTime(5),
                                 Dias = rs.GetInt32(6),
                                 Valor = rs.GetDouble(7),
-                                Moeda = rs.GetString(8)
+                                Moeda = rs.GetString(8),
+                                Tipo = rs.IsDBNull(9) ? "" : rs.GetString(9)
                             });
                 }
                 catch (Exception ex)

@@ -17,6 +17,8 @@ namespace ObneTix
         public int BonusID { get; set; }
         public int PersID { get; set; }
         public int TipoID { get; set; }
+        /// <summary>The bonus type's name, for the bonus window's grid.</summary>
+        public string Tipo { get; set; }
         public DateTime Data { get; set; }
         public double Valor { get; set; }
         public bool SujINSS { get; set; }
@@ -90,7 +92,8 @@ namespace ObneTix
                 try
                 {
                     conn.Open();
-                    using (var cmd = Command("SELECT BonusID, Pers_ID, TipoID, Data, Valor, SujINSS, SujIRPS, ComTaxa, RelFalta FROM pessoal_bonus WHERE Pers_ID=@id ORDER BY Data", conn, "@id", persID))
+                    using (var cmd = Command("SELECT b.BonusID, b.Pers_ID, b.TipoID, b.Data, b.Valor, b.SujINSS, b.SujIRPS, b.ComTaxa, b.RelFalta, t.Tipo "
+                        + "FROM pessoal_bonus b LEFT JOIN tipo_bonus t ON t.TipoID = b.TipoID WHERE b.Pers_ID=@id ORDER BY b.Data", conn, "@id", persID))
                     using (var rs = cmd.ExecuteReader())
                         while (rs.Read())
                             list.Add(new PessoalBonus(cUser)
@@ -103,7 +106,8 @@ namespace ObneTix
                                 SujINSS = rs.GetBoolean(5),
                                 SujIRPS = rs.GetBoolean(6),
                                 ComTaxa = rs.GetBoolean(7),
-                                RelFalta = rs.GetBoolean(8)
+                                RelFalta = rs.GetBoolean(8),
+                                Tipo = rs.IsDBNull(9) ? "" : rs.GetString(9)
                             });
                 }
                 catch (Exception ex)

@@ -1,0 +1,304 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CliBase;
+using DevComponents.Editors;
+using DevComponents.Editors.DateTimeAdv;
+using Xunit;
+
+namespace ObneTix.Tests
+{
+    /// <summary>The contract, bank and movement windows, built as MDIMain builds them.</summary>
+    public class WindowTests7
+    {
+        readonly System_Users user;
+        readonly Pessoal ana;
+
+        public WindowTests7()
+        {
+            TestDb.Reset();
+            TestDb.Execute("INSERT INTO funcao (funcao) VALUES ('Contabilista'); INSERT INTO tipo_bonus (Tipo) VALUES ('Transporte'), ('Alimentação');");
+            user = new System_Users().Retrieve("admin");
+            ana = NewEmployee("A001", "Ana");
+        }
+
+        Pessoal NewEmployee(string codigo, string nome)
+        {
+            var p = new Pessoal(user);
+            Assert.True(p.Insert(codigo, nome, "Cossa", new DateTime(1985, 3, 1), 1, CGTabelas.ESTADO_CIVIL.SOLTEIRO, "BI", codigo, "", "",
+                new DateTime(2020, 1, 1), 1, true));
+            return p.Retrieve(p.PersID);
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static void Run(object o, string handler)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var m = t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (m != null) { m.Invoke(o, new object[] { o, EventArgs.Empty }); return; }
+            }
+            throw new MissingMethodException(handler);
+        }
+
+        /// <summary>Acts once on the modal dialog of type T when it is open (a timer on the test's thread).</summary>
+        static Timer OnDialog<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                timer.Stop();
+                act(f);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static string Scalar(string sql) => Convert.ToString(TestDb.Scalar(sql));
+
+        static int Rows(Form f, string grid) => Get<DataGridView>(f, grid).Rows.Count;
+
+        // frmContrato after New, with every field filled for a cash contract.
+        frmContrato NewContractFilled(MessageBoxes boxes)
+        {
+            var frm = new frmContrato(user, ana);
+            frm.Show();
+            Run(frm, "btnNovo_Click");
+            Get<DateTimeInput>(frm, "dtDataInicio").Value = new DateTime(2024, 1, 1);
+            Get<DateTimeInput>(frm, "dtDataFim").Value = new DateTime(2024, 12, 31);
+            Get<DoubleInput>(frm, "txtSalary").Value = 30000;
+            Get<CheckBox>(frm, "chkActivo").Checked = true;
+            Get<ComboBox>(frm, "cboFuncao").SelectedIndex = 0;
+            Get<ComboBox>(frm, "cboPeriodo").SelectedIndex = 0;
+            boxes.Texts.Clear();
+            return frm;
+        }
+
+        [Fact]
+        public void ContractSaveInsertsTheContract()
+        {
+            using (var boxes = new MessageBoxes())
+            using (var frm = NewContractFilled(boxes))
+            {
+                Get<ComboBox>(frm, "cboPayment").SelectedIndex = 0;
+                Run(frm, "btnSave_Click");
+                Assert.Contains("Operação bem sucedida", boxes.Texts.Single());
+                Assert.Equal("30000 2024-12-31 S 1", Scalar("SELECT CONCAT_WS(' ', Salario, DtEndContrato, Activo, TipoPagamento) FROM pessoal_categorias WHERE Pers_ID=" + ana.PersID));
+                Assert.Equal(30000, new Pessoal(user).Retrieve(ana.PersID).Salario);
+            }
+        }
+
+        [Fact]
+        public void ContractSaveWithoutPaymentMethodSaysSoAndWritesNothing()
+        {
+            using (var boxes = new MessageBoxes())
+            using (var frm = NewContractFilled(boxes))
+            {
+                Run(frm, "btnSave_Click");
+                Assert.Contains("Favor de seleccionar o modulo de pagamento", boxes.Texts.Single());
+                Assert.Equal("0", Scalar("SELECT COUNT(*) FROM pessoal_categorias"));
+            }
+        }
+
+        [Fact]
+        public void ContractSearchSelectLoadsThePickedContract()
+        {
+            var moeda = new moeda(user).List()[0];
+            var c = new PessoalContrato(user);
+            foreach (var (year, salary) in new[] { (2022, 20000.0), (2023, 25000.0) })
+                Assert.True(c.Insert(1, ana.PersID, 1, new DateTime(year, 1, 1), new DateTime(year, 12, 31), salary, PERIODO_TRABALHO.MENSAL, true, false, moeda,
+                    1, 0, 1, 1, 1, 0, 0, 1, 1, false, 0, 0, TIPO_PAGAMENTO.CAIXA, 0, 22, 8, false, false, true, "", out int id));
+            using (var boxes = new MessageBoxes())
+            using (var frm = new frmContrato(user, ana))
+            {
+                frm.Show();
+                var salary = Get<DoubleInput>(frm, "txtSalary");
+                Assert.Equal(25000, salary.Value);
+                int listed = 0;
+                using (OnDialog<frmContractList>(list =>
+                {
+                    var grid = Get<DataGridView>(list, "dGVPessoal");
+                    listed = grid.Rows.Count;
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (double)r.Cells["Salario"].Value == 20000).Cells["Salario"];
+                    Run(list, "btnSelect_Click");
+                }))
+                    Run(frm, "btnSearch_Click");
+                Assert.Equal(2, listed);
+                Assert.Equal(20000, salary.Value);
+                Assert.Equal(new DateTime(2022, 1, 1), Get<DateTimeInput>(frm, "dtDataInicio").Value);
+            }
+        }
+
+        [Fact]
+        public void SalaryBonusTypesAndApplyAreSavedForEveryEmployee()
+        {
+            var bruno = NewEmployee("B002", "Bruno");
+            using (var boxes = new MessageBoxes())
+            using (var frm = new frmSalaryBonusChange(user))
+            {
+                frm.Show();
+                foreach (var combo in new[] { "cboBonus", "cboBonus1", "cboBonus2", "cboBonus3" })
+                {
+                    Get<ComboBox>(frm, combo).SelectedIndex = combo == "cboBonus2" ? 0 : 1; // 1: Transporte (TipoID 1)
+                    Run(frm, combo + "_SelectionChangeCommitted");
+                }
+                Get<DoubleInput>(frm, "ValorBonus").Value = 750;
+                Get<ComboBox>(frm, "cboMoeda").SelectedIndex = 1;
+                Run(frm, "btnApply_Click");
+                Run(frm, "btnSave_Click");
+                Assert.Contains("Operação bem sucedida", boxes.Texts.Last());
+                foreach (var p in new[] { ana, bruno })
+                    Assert.Equal("1 750 1 2 1 USD", Scalar("SELECT CONCAT_WS(' ', TipoBonus, ValorBonus, TipoBonus_1, TipoBonus_2, TipoBonus_3, Moeda) FROM pessoal_salary_bonus WHERE Pers_ID=" + p.PersID));
+            }
+        }
+
+        [Fact]
+        public void BankEntryNewOfTheContractOpensTheBankWindowWhoseSaveAddsTheAccount()
+        {
+            using (var boxes = new MessageBoxes())
+            using (var frm = new frmContrato(user, ana))
+            {
+                frm.Show();
+                var banks = Get<ComboBox>(frm, "cboBank");
+                Assert.Equal(9999, ((PessoalBanco)banks.Items[banks.Items.Count - 1]).BancoID);
+                banks.SelectedIndex = banks.Items.Count - 1;
+                int gridRows = -1;
+                using (OnDialog<frmPessoalBank>(bank =>
+                {
+                    Run(bank, "btnNovo_Click");
+                    Get<TextBox>(bank, "txtBanco").Text = "BCI";
+                    Get<TextBox>(bank, "txtConta").Text = "0012345678";
+                    Run(bank, "btnSave_Click");
+                    gridRows = Rows(bank, "dgvBanco");
+                    bank.Close();
+                }))
+                    Run(frm, "cboBank_SelectionChangeCommitted");
+                Assert.Equal("BCI/0012345678", Scalar("SELECT CONCAT(Banco, '/', Conta) FROM pessoal_banco WHERE Pers_ID=" + ana.PersID));
+                Assert.Equal(1, gridRows);
+                Assert.Equal("BCI - 0012345678", banks.Items[0].ToString());
+            }
+        }
+
+        [Fact]
+        public void AbsenceSaveRecordsTheAbsence()
+        {
+            using (var boxes = new MessageBoxes())
+            using (var frm = new frmPessoalFalta(user, ana))
+            {
+                frm.Show();
+                Run(frm, "btnNovo_Click");
+                Get<DateTimeInput>(frm, "dtData").Value = new DateTime(2024, 3, 5);
+                Get<IntegerInput>(frm, "txtDias").Value = 2;
+                Get<IntegerInput>(frm, "txtHoras").Value = 3;
+                Run(frm, "btnSave_Click");
+                Assert.Equal("2024-03-05 2 3", Scalar("SELECT CONCAT_WS(' ', Data, Dias, Horas) FROM pessoal_faltas WHERE Pers_ID=" + ana.PersID));
+                Assert.Equal(1, Rows(frm, "dgvFaltas"));
+            }
+        }
+
+        [Fact]
+        public void DiscountSaveRecordsTheDiscountWithItsFlags()
+        {
+            using (var boxes = new MessageBoxes())
+            using (var frm = new frmPessoalDesconto(user, ana))
+            {
+                frm.Show();
+                Run(frm, "btnNovo_Click");
+                Get<DateTimeInput>(frm, "dtData").Value = new DateTime(2024, 3, 10);
+                Get<TextBox>(frm, "txtDescricao").Text = "Adiantamento";
+                Get<DoubleInput>(frm, "txtValor").Value = 1500;
+                Get<IntegerInput>(frm, "txtDeduct").Value = 2;
+                Get<CheckBox>(frm, "chkNaoSujIRPS").Checked = true;
+                Get<CheckBox>(frm, "chkFPT").Checked = true;
+                Run(frm, "btnSave_Click");
+                Assert.Equal("2024-03-10 Adiantamento 1500 1 0 1 2", Scalar("SELECT CONCAT_WS(' ', Data, Descricao, Valor, NaoSujIRPS, NaoSujINSS, FPT, Deduct) FROM pessoal_desconto WHERE Pers_ID=" + ana.PersID));
+                Assert.Equal(1, Rows(frm, "dgvDesconto"));
+            }
+        }
+
+        [Fact]
+        public void BonusSaveRecordsTheBonusWithItsTypeAndFlags()
+        {
+            using (var boxes = new MessageBoxes())
+            using (var frm = new frmPessoalBonus(user, ana))
+            {
+                frm.Show();
+                Run(frm, "btnNovo_Click");
+                Get<DateTimeInput>(frm, "dtData").Value = new DateTime(2024, 3, 15);
+                Get<ComboBox>(frm, "cboTipo").SelectedIndex = 1; // Transporte
+                Get<DoubleInput>(frm, "txtValor").Value = 2500;
+                Get<CheckBox>(frm, "chkSujINSS").Checked = true;
+                Get<CheckBox>(frm, "chkRelFalta").Checked = true;
+                Run(frm, "btnSave_Click");
+                Assert.Equal("2024-03-15 1 2500 1 0 0 1", Scalar("SELECT CONCAT_WS(' ', Data, TipoID, Valor, SujINSS, SujIRPS, ComTaxa, RelFalta) FROM pessoal_bonus WHERE Pers_ID=" + ana.PersID));
+                Assert.Equal("Transporte", Get<DataGridView>(frm, "dgvBonus").Rows[0].Cells["Tipo"].Value);
+            }
+        }
+
+        [Fact]
+        public void LeaveTypeTableSaveAddsTheType()
+        {
+            using (var boxes = new MessageBoxes())
+            using (var frm = new frmTipoFerias(user))
+            {
+                frm.Show();
+                Run(frm, "btnNovo_Click");
+                Get<TextBox>(frm, "txtField1").Text = "Férias anuais";
+                Run(frm, "btnSave_Click");
+                Assert.Equal("Férias anuais", Scalar("SELECT GROUP_CONCAT(Tipo) FROM tipo_ferias"));
+                Assert.Equal(1, Rows(frm, "dgvField"));
+            }
+        }
+
+        [Fact]
+        public void LeaveSaveRecordsTheLeaveInTheRegister()
+        {
+            TestDb.Execute("INSERT INTO tipo_ferias (Tipo) VALUES ('Férias anuais')");
+            using (var boxes = new MessageBoxes())
+            using (var frm = new frmPessoalFerias_Bad(user, ana))
+            {
+                frm.Show();
+                Run(frm, "btnNovo_Click");
+                Get<DateTimeInput>(frm, "dtInicio").Value = new DateTime(2024, 8, 1);
+                Get<DateTimeInput>(frm, "dtFim").Value = new DateTime(2024, 8, 21);
+                Get<IntegerInput>(frm, "txtDias").Value = 15;
+                Get<DoubleInput>(frm, "txtValor").Value = 12000;
+                Get<ComboBox>(frm, "cboMoeda").SelectedIndex = 0;
+                Run(frm, "btnSave_Click");
+                Assert.Equal("1 2024-08-01 2024-08-21 15 12000 MZN", Scalar("SELECT CONCAT_WS(' ', TipoID, DataInicio, DataFim, Dias, Valor, Moeda) FROM controle_ferias WHERE Pers_ID=" + ana.PersID));
+                Assert.Equal("Férias anuais", Get<DataGridView>(frm, "dgvFerias").Rows[0].Cells["Tipo"].Value);
+            }
+        }
+
+        [Fact]
+        public void LeaveControlListsEveryEmployeesLeaveAndPrintsIt()
+        {
+            var bruno = NewEmployee("B002", "Bruno");
+            foreach (var p in new[] { ana, bruno })
+                Assert.True(new ControleFerias(user).Insert(p.PersID, 1, new DateTime(2024, 8, 1), new DateTime(2024, 8, 10), 8, 0, "MZN"));
+            using (var frm = new frmLeaveControle(user))
+            {
+                frm.Show();
+                Assert.Equal(2, Rows(frm, "dgvFerias"));
+                Run(frm, "btnPrint_Click");
+                using (var viewer = Application.OpenForms.OfType<CRViewer>().Single())
+                {
+                    var tabs = viewer.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<TabControl>()).Single();
+                    Assert.Equal(2, tabs.TabPages["controle_ferias"].Controls.OfType<DataGridView>().Single().Rows.Count);
+                }
+            }
+        }
+    }
+}
