@@ -11,7 +11,7 @@ namespace ObneTix.Tests
         static readonly DateTime March1 = new DateTime(2024, 3, 1), March31 = new DateTime(2024, 3, 31);
 
         // Ana (30000 over 22 days and 176 hours, single), Bruno (20000, married), Carla (contract ended 2023).
-        const string Staff =
+        internal const string Staff =
             "REPLACE INTO area (xxcod, Area) VALUES (1, 'Maputo Cidade'); REPLACE INTO areainss (areaID, areaINSS) VALUES (1, 'Maputo');" +
             "REPLACE INTO categorias (CategoriaId, Categoria) VALUES (1, 'Técnico'); REPLACE INTO departamento (deptID, departamento) VALUES (1, 'Finanças');" +
             "INSERT INTO funcao (funID, funcao) VALUES (1, 'Contabilista'); INSERT INTO orcamento (orcID, Orcamento) VALUES (1, 'Geral');" +
@@ -22,7 +22,7 @@ namespace ObneTix.Tests
             "(3, '2020-01-01', '2023-12-31', 25000, 1, 'MZN', 1, 1, 1, 1, 1, 1, 1, 22, 176, 'S');";
 
         /// <summary>Sets the registry values the salary run reads, runs body, and puts the old values back.</summary>
-        static void WithRegistry(string checkContract, Action body)
+        internal static void WithRegistry(string checkContract, Action body)
         {
             var values = new Dictionary<string, string> { ["Check_Contract"] = checkContract, ["Force_Dias"] = "0",
                 ["IRPS_Deduct_INSS"] = "1", ["RodundarSalario"] = "1", ["Nome_Empresa"] = "Norsarex Lda" };
