@@ -518,4 +518,8 @@ CREATE TABLE pessoal_organograma (
 
 
 
+-- mandatory documents
+DROP TABLE IF EXISTS mandatory_documents;
+CREATE TABLE mandatory_documents (DocID INT AUTO_INCREMENT PRIMARY KEY, Documento VARCHAR(100) NOT NULL);
+
 SET FOREIGN_KEY_CHECKS = 1;

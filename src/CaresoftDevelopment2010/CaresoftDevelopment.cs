@@ -29,7 +29,9 @@ namespace CaresoftDevelopment2010
         /// <summary>Translates the captions of the form and of every control on it.</summary>
         public void DisplayLanguage(Control form)
         {
-            form.Text = Translate(form.Text);
+            // Only a changed text is written back: writing a date input's text resets its date.
+            string text = Translate(form.Text);
+            if (text != form.Text) form.Text = text;
             foreach (Control c in form.Controls)
                 DisplayLanguage(c);
         }

@@ -1,11 +1,14 @@
 namespace CliBase
 {
-    /// <summary>Modes of the windows: the view modes lock the inputs, the others unlock them.</summary>
+    /// <summary>
+    /// Modes of the windows: the view modes lock the inputs, the others unlock them. lView comes
+    /// first, so a mode left unset is view mode (frmPessoal_Organograma relies on it).
+    /// </summary>
     public enum xMode
     {
+        lView, lNew,
         Null, Add, Edit,
         none, add, edit,
-        lView, lNew,
         mView, mNew, mEdit
     }
 
