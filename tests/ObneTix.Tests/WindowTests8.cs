@@ -45,7 +45,7 @@ namespace ObneTix.Tests
         static void Pick(Form f, string combo, string text)
         {
             var c = Field<ComboBox>(f, combo);
-            c.SelectedIndex = c.Items.Cast<object>().Select(c.GetItemText).ToList().IndexOf(text);
+            c.SelectedIndex = Array.IndexOf(Items(f, combo), text);
             typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", Private).Invoke(c, new object[] { EventArgs.Empty });
         }
 
@@ -63,7 +63,7 @@ namespace ObneTix.Tests
 
         static string Sql(string sql) => Convert.ToString(TestDb.Scalar(sql));
 
-        // Given columns of the report viewer's tables ("table:value,value"); the viewers are closed.
+        // Given columns of the report viewer's tables ("table:value,value"); the viewer is closed.
         static string[] Report(params (string table, string column)[] tables)
         {
             var vw = Application.OpenForms.OfType<CRViewer>().Single();
