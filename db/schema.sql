@@ -522,4 +522,8 @@ CREATE TABLE tipo_ferias (TipoID INT AUTO_INCREMENT PRIMARY KEY, Tipo VARCHAR(10
 
 
 
+-- mandatory documents
+DROP TABLE IF EXISTS mandatory_documents;
+CREATE TABLE mandatory_documents (DocID INT AUTO_INCREMENT PRIMARY KEY, Documento VARCHAR(100) NOT NULL);
+
 SET FOREIGN_KEY_CHECKS = 1;
