@@ -58,7 +58,7 @@ case "${1:-}" in
         build tests/ObneTix.Tests/ObneTix.Tests.csproj
         RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
         set +e
-        MONO_IOMAP=all mono "$RUNNER" "tests/ObneTix.Tests/bin/$CONF/net48/ObneTix.Tests.dll" -parallel none -noshadow | tee "$DATA/tests.log"
+        MONO_IOMAP=all timeout 1800 mono "$RUNNER" "tests/ObneTix.Tests/bin/$CONF/net48/ObneTix.Tests.dll" -parallel none -noshadow | tee "$DATA/tests.log"
         rc=${PIPESTATUS[0]}
         set -e
         # The summary as one plain line: "N passed, N failed, N skipped".

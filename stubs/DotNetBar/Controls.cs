@@ -1,6 +1,9 @@
 // Stand-in for the DotNetBar control suite (namespaces DevComponents.*): not the real product.
 // Each control is the matching Windows Forms control; style and colour settings are only stored.
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -173,8 +176,81 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
+    /// <summary>
+    /// Mono rebuilds a bound grid's generated columns when its handle or binding context is made, dropping what a
+    /// window set on them before it was shown: those settings are kept by column name and put
+    /// back, and the rows entered during the rebuild are reported once it is done. Mono also shows
+    /// a combo column's value rather than its DisplayMember: the display text is looked up here.
+    /// </summary>
     public class DataGridViewX : DataGridView
     {
+        private bool rebuilding;
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            Rebuild(() => base.OnHandleCreated(e));
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            Rebuild(() => base.OnBindingContextChanged(e));
+        }
+
+        private void Rebuild(Action rebind)
+        {
+            var saved = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn c in Columns)
+                saved.Add(c);
+            rebuilding = true;
+            try
+            {
+                rebind();
+            }
+            finally
+            {
+                rebuilding = false;
+            }
+            saved.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            foreach (DataGridViewColumn old in saved)
+            {
+                DataGridViewColumn c = Columns[old.Name];
+                if (c == null || c == old)
+                    continue;
+                c.Visible = old.Visible;
+                c.HeaderText = old.HeaderText;
+                c.AutoSizeMode = old.AutoSizeMode;
+                c.Width = old.Width;
+                c.DefaultCellStyle = old.DefaultCellStyle;
+                c.DisplayIndex = Math.Min(old.DisplayIndex, Columns.Count - 1);
+            }
+            if (CurrentCell != null)
+                OnRowEnter(new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex));
+        }
+
+        protected override void OnRowEnter(DataGridViewCellEventArgs e)
+        {
+            if (!rebuilding)
+                base.OnRowEnter(e);
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            var combo = e.ColumnIndex >= 0 ? Columns[e.ColumnIndex] as DataGridViewComboBoxColumn : null;
+            if (combo != null && combo.DataSource is IList items && !string.IsNullOrEmpty(combo.ValueMember) && !string.IsNullOrEmpty(combo.DisplayMember) && e.Value != null)
+            {
+                foreach (object item in items)
+                {
+                    PropertyDescriptorCollection props = TypeDescriptor.GetProperties(item);
+                    if (Equals(props[combo.ValueMember]?.GetValue(item), e.Value))
+                    {
+                        e.Value = Convert.ToString(props[combo.DisplayMember]?.GetValue(item));
+                        e.FormattingApplied = true;
+                        break;
+                    }
+                }
+            }
+            base.OnCellFormatting(e);
+        }
     }
 
     /// <summary>A text column for numbers.</summary>
