@@ -138,6 +138,7 @@ namespace ObneTix
                 if (ac != null)
                 {
                     LoadData(ac);
+                    activeContract = ac;
                 }
             }
         }
@@ -558,7 +559,7 @@ namespace ObneTix
             }
             if (cboCategoria.SelectedItem == null)
             {
-                System.Windows.Forms.MessageBox.Show(cd.Translate("Favor de seleccionar o tipo de contrato@@Please select the contract type"), System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(cd.Translate("Favor de seleccionar a categoria@@Please select the category"), System.Windows.Forms.Application.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }
             CGTabelas.Categoria hcateg = cboCategoria.SelectedItem as CGTabelas.Categoria;
@@ -689,7 +690,7 @@ namespace ObneTix
                     {
                         int iID = 0;
                         // Any mode other than Add takes the update path, which writes to the
-                        // contract held in activeContract.
+                        // contract held in activeContract (the one shown).
                         if (cMode == xMode.Add)
                         {
                             if (Contrato.Insert(
@@ -725,6 +726,7 @@ namespace ObneTix
                                     txtComentatio.Text,
                                     out iID))
                             {
+                                activeContract = Contrato.Retrieve(iID);
 
                                 // The employee's contract end date is updated only when the saved
                                 // contract is marked active.

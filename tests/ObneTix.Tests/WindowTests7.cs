@@ -138,6 +138,11 @@ namespace ObneTix.Tests
                 Assert.Equal(2, listed);
                 Assert.Equal(20000, salary.Value);
                 Assert.Equal(new DateTime(2022, 1, 1), Get<DateTimeInput>(frm, "dtDataInicio").Value);
+                // Edit then Save writes to the contract shown, not to the one active at opening.
+                Run(frm, "btnEdit_Click");
+                salary.Value = 21000;
+                Run(frm, "btnSave_Click");
+                Assert.Equal("21000,25000", Scalar("SELECT GROUP_CONCAT(Salario + 0 ORDER BY DtStartContrato) FROM pessoal_categorias"));
             }
         }
 
