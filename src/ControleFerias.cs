@@ -46,36 +46,21 @@ namespace ObneTix
 
         List<ControleFerias> Select(string tail, params object[] args)
         {
-            var list = new List<ControleFerias>();
-            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
-            {
-                try
+            return Query("SELECT f.ID, f.Pers_ID, TRIM(CONCAT(p.Nome, ' ', p.Apelido)), f.TipoID, f.DataInicio, f.DataFim, f.Dias, f.Valor, f.Moeda, t.Tipo "
+                + "FROM controle_ferias f LEFT JOIN pessoal p ON p.Pers_ID = f.Pers_ID LEFT JOIN tipo_ferias t ON t.TipoID = f.TipoID " + tail,
+                rs => new ControleFerias(cUser)
                 {
-                    conn.Open();
-                    using (var cmd = Command("SELECT f.ID, f.Pers_ID, TRIM(CONCAT(p.Nome, ' ', p.Apelido)), f.TipoID, f.DataInicio, f.DataFim, f.Dias, f.Valor, f.Moeda, t.Tipo "
-                        + "FROM controle_ferias f LEFT JOIN pessoal p ON p.Pers_ID = f.Pers_ID LEFT JOIN tipo_ferias t ON t.TipoID = f.TipoID " + tail, conn, args))
-                    using (var rs = cmd.ExecuteReader())
-                        while (rs.Read())
-                            list.Add(new ControleFerias(cUser)
-                            {
-                                ID = rs.GetInt32(0),
-                                PersID = rs.GetInt32(1),
-                                Nome = rs.IsDBNull(2) ? "" : rs.GetString(2),
-                                TipoID = rs.GetInt32(3),
-                                DataInicio = rs.GetDateTime(4),
-                                DataFim = rs.GetDateTime(5),
-                                Dias = rs.GetInt32(6),
-                                Valor = rs.GetDouble(7),
-                                Moeda = rs.GetString(8),
-                                Tipo = rs.IsDBNull(9) ? "" : rs.GetString(9)
-                            });
-                }
-                catch (Exception ex)
-                {
-                    OnNotify(EventArgs.Empty, ex.Message);
-                }
-            }
-            return list;
+                    ID = rs.GetInt32(0),
+                    PersID = rs.GetInt32(1),
+                    Nome = rs.IsDBNull(2) ? "" : rs.GetString(2),
+                    TipoID = rs.GetInt32(3),
+                    DataInicio = rs.GetDateTime(4),
+                    DataFim = rs.GetDateTime(5),
+                    Dias = rs.GetInt32(6),
+                    Valor = rs.GetDouble(7),
+                    Moeda = rs.GetString(8),
+                    Tipo = rs.IsDBNull(9) ? "" : rs.GetString(9)
+                }, args);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 
 namespace ObneTix
@@ -31,6 +32,28 @@ namespace ObneTix
                     return 0;
                 }
             }
+        }
+
+        /// <summary>One object a row, made by read; the rows read before a failure.</summary>
+        protected List<T> Query<T>(string sql, Func<MySqlDataReader, T> read, params object[] args)
+        {
+            var list = new List<T>();
+            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
+            {
+                try
+                {
+                    conn.Open();
+                    using (MySqlCommand cmd = Command(sql, conn, args))
+                    using (MySqlDataReader rs = cmd.ExecuteReader())
+                        while (rs.Read())
+                            list.Add(read(rs));
+                }
+                catch (Exception ex)
+                {
+                    OnNotify(EventArgs.Empty, ex.Message);
+                }
+            }
+            return list;
         }
 
         /// <summary>Runs a write; true when it affected at least one row.</summary>

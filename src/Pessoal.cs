@@ -83,25 +83,12 @@ namespace ObneTix
 
         List<Pessoal> Select(string tail, params object[] values)
         {
-            var list = new List<Pessoal>();
-            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
-            {
-                conn.Open();
-                using (var cmd = new MySqlCommand(SelectSql + tail, conn))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                    using (var rs = cmd.ExecuteReader())
-                        while (rs.Read())
-                            list.Add(Read(rs));
-                }
-            }
-            return list;
+            return CGTabelas.Db.Query(this, SelectSql + tail, Read, values);
         }
 
         Pessoal Read(MySqlDataReader rs)
         {
-            string S(int i) => rs.IsDBNull(i) ? "" : rs.GetString(i);
+            string S(int i) => CGTabelas.Db.Str(rs, i);
             var p = new Pessoal(cUser)
             {
                 PersID = rs.GetInt32(0),

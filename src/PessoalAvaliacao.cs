@@ -62,37 +62,22 @@ namespace ObneTix
 
         List<PessoalAvaliacao> Select(string tail, params object[] args)
         {
-            var list = new List<PessoalAvaliacao>();
-            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
-            {
-                try
+            return Query("SELECT Id, PersId, KPIId, Data, Appraisee, Appraisor, Final_Score, Comments_Appraisee, Comments_Appraisor, Operador, DataInt, EdtOperador FROM pessoal_appraisal " + tail,
+                rs => new PessoalAvaliacao(cUser)
                 {
-                    conn.Open();
-                    using (var cmd = Command("SELECT Id, PersId, KPIId, Data, Appraisee, Appraisor, Final_Score, Comments_Appraisee, Comments_Appraisor, Operador, DataInt, EdtOperador FROM pessoal_appraisal " + tail, conn, args))
-                    using (var rs = cmd.ExecuteReader())
-                        while (rs.Read())
-                            list.Add(new PessoalAvaliacao(cUser)
-                            {
-                                Id = rs.GetInt32(0),
-                                PersId = rs.GetInt32(1),
-                                KPIId = rs.GetInt32(2),
-                                Data = rs.GetDateTime(3),
-                                Appraisee = rs.GetDouble(4),
-                                Appraisor = rs.GetDouble(5),
-                                Final_Score = rs.GetDouble(6),
-                                Comments_Appraisee = rs.GetString(7),
-                                Comments_Appraisor = rs.GetString(8),
-                                Operador = rs.GetString(9),
-                                DataInt = rs.GetDateTime(10),
-                                EdtOperador = rs.GetString(11)
-                            });
-                }
-                catch (Exception ex)
-                {
-                    OnNotify(EventArgs.Empty, ex.Message);
-                }
-            }
-            return list;
+                    Id = rs.GetInt32(0),
+                    PersId = rs.GetInt32(1),
+                    KPIId = rs.GetInt32(2),
+                    Data = rs.GetDateTime(3),
+                    Appraisee = rs.GetDouble(4),
+                    Appraisor = rs.GetDouble(5),
+                    Final_Score = rs.GetDouble(6),
+                    Comments_Appraisee = rs.GetString(7),
+                    Comments_Appraisor = rs.GetString(8),
+                    Operador = rs.GetString(9),
+                    DataInt = rs.GetDateTime(10),
+                    EdtOperador = rs.GetString(11)
+                }, args);
         }
     }
 }

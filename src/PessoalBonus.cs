@@ -86,36 +86,21 @@ namespace ObneTix
 
         public List<PessoalBonus> Lista(int persID)
         {
-            var list = new List<PessoalBonus>();
-            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
-            {
-                try
+            return Query("SELECT b.BonusID, b.Pers_ID, b.TipoID, b.Data, b.Valor, b.SujINSS, b.SujIRPS, b.ComTaxa, b.RelFalta, t.Tipo "
+                + "FROM pessoal_bonus b LEFT JOIN tipo_bonus t ON t.TipoID = b.TipoID WHERE b.Pers_ID=@id ORDER BY b.Data",
+                rs => new PessoalBonus(cUser)
                 {
-                    conn.Open();
-                    using (var cmd = Command("SELECT b.BonusID, b.Pers_ID, b.TipoID, b.Data, b.Valor, b.SujINSS, b.SujIRPS, b.ComTaxa, b.RelFalta, t.Tipo "
-                        + "FROM pessoal_bonus b LEFT JOIN tipo_bonus t ON t.TipoID = b.TipoID WHERE b.Pers_ID=@id ORDER BY b.Data", conn, "@id", persID))
-                    using (var rs = cmd.ExecuteReader())
-                        while (rs.Read())
-                            list.Add(new PessoalBonus(cUser)
-                            {
-                                BonusID = rs.GetInt32(0),
-                                PersID = rs.GetInt32(1),
-                                TipoID = rs.GetInt32(2),
-                                Data = rs.GetDateTime(3),
-                                Valor = rs.GetDouble(4),
-                                SujINSS = rs.GetBoolean(5),
-                                SujIRPS = rs.GetBoolean(6),
-                                ComTaxa = rs.GetBoolean(7),
-                                RelFalta = rs.GetBoolean(8),
-                                Tipo = rs.IsDBNull(9) ? "" : rs.GetString(9)
-                            });
-                }
-                catch (Exception ex)
-                {
-                    OnNotify(EventArgs.Empty, ex.Message);
-                }
-            }
-            return list;
+                    BonusID = rs.GetInt32(0),
+                    PersID = rs.GetInt32(1),
+                    TipoID = rs.GetInt32(2),
+                    Data = rs.GetDateTime(3),
+                    Valor = rs.GetDouble(4),
+                    SujINSS = rs.GetBoolean(5),
+                    SujIRPS = rs.GetBoolean(6),
+                    ComTaxa = rs.GetBoolean(7),
+                    RelFalta = rs.GetBoolean(8),
+                    Tipo = rs.IsDBNull(9) ? "" : rs.GetString(9)
+                }, "@id", persID);
         }
     }
 }

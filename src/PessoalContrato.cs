@@ -74,20 +74,7 @@ namespace ObneTix
 
         List<PessoalContrato> Select(string tail, params object[] values)
         {
-            var list = new List<PessoalContrato>();
-            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
-            {
-                conn.Open();
-                using (var cmd = new MySqlCommand(SelectSql + tail, conn))
-                {
-                    for (int i = 0; i < values.Length; i++)
-                        cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                    using (var rs = cmd.ExecuteReader())
-                        while (rs.Read())
-                            list.Add(Read(rs));
-                }
-            }
-            return list;
+            return CGTabelas.Db.Query(this, SelectSql + tail, Read, values);
         }
 
         PessoalContrato Read(MySqlDataReader rs)

@@ -93,34 +93,19 @@ namespace ObneTix
 
         public List<PessoalDesconto> Lista(int persID)
         {
-            var list = new List<PessoalDesconto>();
-            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
-            {
-                try
+            return Query("SELECT DescontoID, Pers_ID, Data, Descricao, Valor, NaoSujIRPS, NaoSujINSS, FPT, Deduct FROM pessoal_desconto WHERE Pers_ID=@id ORDER BY Data",
+                rs => new PessoalDesconto(cUser)
                 {
-                    conn.Open();
-                    using (var cmd = Command("SELECT DescontoID, Pers_ID, Data, Descricao, Valor, NaoSujIRPS, NaoSujINSS, FPT, Deduct FROM pessoal_desconto WHERE Pers_ID=@id ORDER BY Data", conn, "@id", persID))
-                    using (var rs = cmd.ExecuteReader())
-                        while (rs.Read())
-                            list.Add(new PessoalDesconto(cUser)
-                            {
-                                DescontoID = rs.GetInt32(0),
-                                PersID = rs.GetInt32(1),
-                                Data = rs.GetDateTime(2),
-                                Descricao = rs.GetString(3),
-                                Valor = rs.GetDouble(4),
-                                NaoSujIRPS = rs.GetBoolean(5),
-                                NaoSujINSS = rs.GetBoolean(6),
-                                FPT = rs.GetBoolean(7),
-                                Deduct = rs.GetInt32(8)
-                            });
-                }
-                catch (Exception ex)
-                {
-                    OnNotify(EventArgs.Empty, ex.Message);
-                }
-            }
-            return list;
+                    DescontoID = rs.GetInt32(0),
+                    PersID = rs.GetInt32(1),
+                    Data = rs.GetDateTime(2),
+                    Descricao = rs.GetString(3),
+                    Valor = rs.GetDouble(4),
+                    NaoSujIRPS = rs.GetBoolean(5),
+                    NaoSujINSS = rs.GetBoolean(6),
+                    FPT = rs.GetBoolean(7),
+                    Deduct = rs.GetInt32(8)
+                }, "@id", persID);
         }
     }
 }

@@ -44,31 +44,16 @@ namespace ObneTix
 
         public List<PessoalFalta> Lista(int persID)
         {
-            var list = new List<PessoalFalta>();
-            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
-            {
-                try
+            return Query("SELECT FaltaID, Pers_ID, Data, Dias, Horas, Motivo FROM pessoal_faltas WHERE Pers_ID=@id ORDER BY Data",
+                rs => new PessoalFalta(cUser)
                 {
-                    conn.Open();
-                    using (var cmd = Command("SELECT FaltaID, Pers_ID, Data, Dias, Horas, Motivo FROM pessoal_faltas WHERE Pers_ID=@id ORDER BY Data", conn, "@id", persID))
-                    using (var rs = cmd.ExecuteReader())
-                        while (rs.Read())
-                            list.Add(new PessoalFalta(cUser)
-                            {
-                                FaltaID = rs.GetInt32(0),
-                                PersID = rs.GetInt32(1),
-                                Data = rs.GetDateTime(2),
-                                Dias = rs.GetInt32(3),
-                                Horas = rs.GetInt32(4),
-                                Motivo = rs.GetString(5)
-                            });
-                }
-                catch (Exception ex)
-                {
-                    OnNotify(EventArgs.Empty, ex.Message);
-                }
-            }
-            return list;
+                    FaltaID = rs.GetInt32(0),
+                    PersID = rs.GetInt32(1),
+                    Data = rs.GetDateTime(2),
+                    Dias = rs.GetInt32(3),
+                    Horas = rs.GetInt32(4),
+                    Motivo = rs.GetString(5)
+                }, "@id", persID);
         }
     }
 }

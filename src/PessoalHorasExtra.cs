@@ -59,31 +59,16 @@ namespace ObneTix
 
         public List<PessoalHorasExtra> Lista(int persID)
         {
-            var list = new List<PessoalHorasExtra>();
-            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
-            {
-                try
+            return Query("SELECT HoraID, Pers_ID, Data, Tipo, Horas, Valor FROM pessoal_horas_extra WHERE Pers_ID=@id ORDER BY Data",
+                rs => new PessoalHorasExtra(cUser)
                 {
-                    conn.Open();
-                    using (var cmd = Command("SELECT HoraID, Pers_ID, Data, Tipo, Horas, Valor FROM pessoal_horas_extra WHERE Pers_ID=@id ORDER BY Data", conn, "@id", persID))
-                    using (var rs = cmd.ExecuteReader())
-                        while (rs.Read())
-                            list.Add(new PessoalHorasExtra(cUser)
-                            {
-                                HoraID = rs.GetInt32(0),
-                                PersID = rs.GetInt32(1),
-                                Data = rs.GetDateTime(2),
-                                Tipo = (TipoHorasExtra)rs.GetInt32(3),
-                                Horas = rs.GetDouble(4),
-                                Valor = rs.GetDouble(5)
-                            });
-                }
-                catch (Exception ex)
-                {
-                    OnNotify(EventArgs.Empty, ex.Message);
-                }
-            }
-            return list;
+                    HoraID = rs.GetInt32(0),
+                    PersID = rs.GetInt32(1),
+                    Data = rs.GetDateTime(2),
+                    Tipo = (TipoHorasExtra)rs.GetInt32(3),
+                    Horas = rs.GetDouble(4),
+                    Valor = rs.GetDouble(5)
+                }, "@id", persID);
         }
     }
 }

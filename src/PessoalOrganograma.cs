@@ -20,38 +20,23 @@ namespace ObneTix
 
         public List<PessoalOrganograma> Lista()
         {
-            var list = new List<PessoalOrganograma>();
-            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
+            return Query("SELECT o.ID, o.DeptID, d.departamento, o.ManagerID, TRIM(CONCAT(m.Nome, ' ', m.Apelido)), o.Pers_ID, "
+                + "TRIM(CONCAT(p.Nome, ' ', p.Apelido)) FROM pessoal_organograma o LEFT JOIN departamento d ON d.deptID = o.DeptID "
+                + "LEFT JOIN pessoal m ON m.Pers_ID = o.ManagerID LEFT JOIN pessoal p ON p.Pers_ID = o.Pers_ID "
+                + "ORDER BY d.departamento, m.Nome, p.Nome", rs =>
             {
-                try
+                string S(int i) => rs.IsDBNull(i) ? "" : rs.GetString(i);
+                return new PessoalOrganograma(cUser)
                 {
-                    conn.Open();
-                    using (var cmd = Command("SELECT o.ID, o.DeptID, d.departamento, o.ManagerID, TRIM(CONCAT(m.Nome, ' ', m.Apelido)), o.Pers_ID, "
-                        + "TRIM(CONCAT(p.Nome, ' ', p.Apelido)) FROM pessoal_organograma o LEFT JOIN departamento d ON d.deptID = o.DeptID "
-                        + "LEFT JOIN pessoal m ON m.Pers_ID = o.ManagerID LEFT JOIN pessoal p ON p.Pers_ID = o.Pers_ID "
-                        + "ORDER BY d.departamento, m.Nome, p.Nome", conn))
-                    using (var rs = cmd.ExecuteReader())
-                        while (rs.Read())
-                        {
-                            string S(int i) => rs.IsDBNull(i) ? "" : rs.GetString(i);
-                            list.Add(new PessoalOrganograma(cUser)
-                            {
-                                ID = rs.GetInt32(0),
-                                DeptID = rs.GetInt32(1),
-                                Departamento = S(2),
-                                ManagerID = rs.GetInt32(3),
-                                Manager = S(4),
-                                PersID = rs.GetInt32(5),
-                                Funcionario = S(6)
-                            });
-                        }
-                }
-                catch (Exception ex)
-                {
-                    OnNotify(EventArgs.Empty, ex.Message);
-                }
-            }
-            return list;
+                    ID = rs.GetInt32(0),
+                    DeptID = rs.GetInt32(1),
+                    Departamento = S(2),
+                    ManagerID = rs.GetInt32(3),
+                    Manager = S(4),
+                    PersID = rs.GetInt32(5),
+                    Funcionario = S(6)
+                };
+            });
         }
     }
 }

@@ -64,33 +64,18 @@ namespace ObneTix
         /// <summary>The closed payslips of a month, by name.</summary>
         public List<PessoalSalario> Lista(int mes, int ano)
         {
-            var list = new List<PessoalSalario>();
             var names = new List<string>();
             foreach (PropertyInfo p in Columns) names.Add(p.Name);
-            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
+            return Query("SELECT " + string.Join(", ", names) + " FROM talaovencfinal WHERE Mes=@m AND Ano=@y ORDER BY Nome", rs =>
             {
-                try
+                var row = new PessoalSalario(cUser);
+                foreach (PropertyInfo p in Columns)
                 {
-                    conn.Open();
-                    using (var cmd = Command("SELECT " + string.Join(", ", names) + " FROM talaovencfinal WHERE Mes=@m AND Ano=@y ORDER BY Nome", conn, "@m", mes, "@y", ano))
-                    using (var rs = cmd.ExecuteReader())
-                        while (rs.Read())
-                        {
-                            var row = new PessoalSalario(cUser);
-                            foreach (PropertyInfo p in Columns)
-                            {
-                                object v = rs[p.Name];
-                                p.SetValue(row, v == DBNull.Value ? null : Convert.ChangeType(v, p.PropertyType));
-                            }
-                            list.Add(row);
-                        }
+                    object v = rs[p.Name];
+                    p.SetValue(row, v == DBNull.Value ? null : Convert.ChangeType(v, p.PropertyType));
                 }
-                catch (Exception ex)
-                {
-                    OnNotify(EventArgs.Empty, ex.Message);
-                }
-            }
-            return list;
+                return row;
+            }, "@m", mes, "@y", ano);
         }
 
         /// <summary>The worker's social security: 3% of the gross, whatever the age or sex.</summary>

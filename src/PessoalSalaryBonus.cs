@@ -31,45 +31,30 @@ namespace ObneTix
         /// <summary>The employee's row (bonuses empty when none were recorded); empty for an unknown employee.</summary>
         public List<PessoalSalaryBonus> Retrieve(int persID)
         {
-            var list = new List<PessoalSalaryBonus>();
-            using (var conn = new MySqlConnection(dbm.ConString("Norsarex")))
+            return Query("SELECT p.Pers_ID, TRIM(CONCAT(p.Nome, ' ', p.Apelido)), c.Salario, b.TipoBonus, b.ValorBonus, b.TipoBonus_1, b.ValorBonus_1, "
+                + "b.TipoBonus_2, b.ValorBonus_2, b.TipoBonus_3, b.ValorBonus_3, m.MoedaID, m.Codigo, m.Descricao FROM pessoal p "
+                + "LEFT JOIN pessoal_categorias c ON c.Pers_ID = p.Pers_ID AND c.Activo = 'S' "
+                + "LEFT JOIN pessoal_salary_bonus b ON b.Pers_ID = p.Pers_ID LEFT JOIN moeda m ON m.Codigo = b.Moeda "
+                + "WHERE p.Pers_ID=@id", rs =>
             {
-                try
+                int? I(int i) => rs.IsDBNull(i) ? (int?)null : rs.GetInt32(i);
+                double D(int i) => rs.IsDBNull(i) ? 0 : rs.GetDouble(i);
+                return new PessoalSalaryBonus(cUser)
                 {
-                    conn.Open();
-                    using (var cmd = Command("SELECT p.Pers_ID, TRIM(CONCAT(p.Nome, ' ', p.Apelido)), c.Salario, b.TipoBonus, b.ValorBonus, b.TipoBonus_1, b.ValorBonus_1, "
-                        + "b.TipoBonus_2, b.ValorBonus_2, b.TipoBonus_3, b.ValorBonus_3, m.MoedaID, m.Codigo, m.Descricao FROM pessoal p "
-                        + "LEFT JOIN pessoal_categorias c ON c.Pers_ID = p.Pers_ID AND c.Activo = 'S' "
-                        + "LEFT JOIN pessoal_salary_bonus b ON b.Pers_ID = p.Pers_ID LEFT JOIN moeda m ON m.Codigo = b.Moeda "
-                        + "WHERE p.Pers_ID=@id", conn, "@id", persID))
-                    using (var rs = cmd.ExecuteReader())
-                        while (rs.Read())
-                        {
-                            int? I(int i) => rs.IsDBNull(i) ? (int?)null : rs.GetInt32(i);
-                            double D(int i) => rs.IsDBNull(i) ? 0 : rs.GetDouble(i);
-                            list.Add(new PessoalSalaryBonus(cUser)
-                            {
-                                PersID = rs.GetInt32(0),
-                                Nome = rs.GetString(1),
-                                Salario = D(2),
-                                TipoBonus = I(3),
-                                ValorBonus = D(4),
-                                TipoBonus_1 = I(5),
-                                ValorBonus_1 = D(6),
-                                TipoBonus_2 = I(7),
-                                ValorBonus_2 = D(8),
-                                TipoBonus_3 = I(9),
-                                ValorBonus_3 = D(10),
-                                Moeda = rs.IsDBNull(11) ? null : new moeda(cUser) { MoedaID = rs.GetInt32(11), Codigo = rs.GetString(12), Descricao = rs.GetString(13) }
-                            });
-                        }
-                }
-                catch (Exception ex)
-                {
-                    OnNotify(EventArgs.Empty, ex.Message);
-                }
-            }
-            return list;
+                    PersID = rs.GetInt32(0),
+                    Nome = rs.GetString(1),
+                    Salario = D(2),
+                    TipoBonus = I(3),
+                    ValorBonus = D(4),
+                    TipoBonus_1 = I(5),
+                    ValorBonus_1 = D(6),
+                    TipoBonus_2 = I(7),
+                    ValorBonus_2 = D(8),
+                    TipoBonus_3 = I(9),
+                    ValorBonus_3 = D(10),
+                    Moeda = rs.IsDBNull(11) ? null : new moeda(cUser) { MoedaID = rs.GetInt32(11), Codigo = rs.GetString(12), Descricao = rs.GetString(13) }
+                };
+            }, "@id", persID);
         }
 
         /// <summary>Writes the changed rows in one transaction; false when any write fails.</summary>

@@ -19,7 +19,6 @@ namespace ObneTix
     {
         CaresoftDevelopment cd = new CaresoftDevelopment();
         System_Users cUser;
-        MDIMain mdi;
         List<Pessoal> lista;
 
         ComboBoxEx cboMes = new ComboBoxEx { DropDownStyle = ComboBoxStyle.DropDownList };
@@ -33,7 +32,6 @@ namespace ObneTix
         public frmPreSalaryProcessing(System_Users hUser, MDIMain hMdi)
         {
             cUser = hUser;
-            mdi = hMdi;
             InitializeComponent();
             cd.DisplayLanguage(this);
             for (int m = 1; m <= 12; m++)

@@ -35,7 +35,7 @@ namespace CliBase
 
         public string MakeSQL(string value)
         {
-            return value == null ? "NULL" : "'" + value.Replace("\\", "\\\\").Replace("'", "''") + "'";
+            return new CaresoftDevelopment2010.CaresoftDevelopment().MAKESQL(value);
         }
 
         public string MakeSQL(double value)
