@@ -125,7 +125,7 @@ namespace ObneTix
                     {
                         string codigo = p.GetSalaryCurrencyStr(p.PersID);
                         salario.ProcessSalary(p, Mes, Ano, sDate, eDate, new moeda(cUser).Retrieve(codigo), calc.GetCambio(codigo, eDate),
-                            contrato.DiasTrab, contrato.HorasTrab, BatchNo);
+                            contrato?.DiasTrab ?? 0, contrato?.HorasTrab ?? 0, BatchNo);
                     }
                 }
                 Log(EventArgs.Empty, "\n" + cd.Translate("Processados: @@Processed: ") + done + "/" + lista.Count + " (" + BatchNo + ")\n");

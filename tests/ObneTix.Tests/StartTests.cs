@@ -163,8 +163,9 @@ namespace ObneTix.Tests
         public void SalaryWindowProcessesAsksBeforeReprocessingAndFinalizes()
         {
             var user = Admin();
-            TestDb.Execute(PayrollTests.Staff);
-            PayrollTests.WithRegistry("Y", () =>
+            // Abel, first in the list, has no contract: the others are processed all the same.
+            TestDb.Execute(PayrollTests.Staff + "INSERT INTO pessoal (Pers_ID, Codigo, Nome, Apelido) VALUES (4, 'D4', 'Abel', 'Zunguze');");
+            PayrollTests.WithRegistry("N", () =>
             {
                 using (var boxes = new MessageBoxes())
                 using (var main = NewMain())
@@ -175,8 +176,9 @@ namespace ObneTix.Tests
                     Field<ComboBox>(frm, "cboMes").SelectedIndex = 2;
                     Run(frm, "btnProcess_Click");
                     string payslips = "SELECT GROUP_CONCAT(Pers_ID ORDER BY Pers_ID) FROM talaovencmzm WHERE Mes=3 AND Ano=2024 AND batchNo='2024-03'";
-                    Assert.Equal("1,2", TestDb.Scalar(payslips));
-                    Assert.Contains("Contrato invalido", Field<TextBox>(frm, "txtLog").Text);
+                    Assert.Equal("1,2,3,4", TestDb.Scalar(payslips));
+                    Assert.Equal(19400, Convert.ToDouble(TestDb.Scalar("SELECT Liquido FROM talaovencmzm WHERE Pers_ID=2")));
+                    Assert.EndsWith("Processados: 4/4 (2024-03)", Field<TextBox>(frm, "txtLog").Text.Trim());
 
                     TestDb.Execute("UPDATE talaovencmzm SET Liquido = 0");
                     boxes.Answer = DialogResult.No;
@@ -188,7 +190,7 @@ namespace ObneTix.Tests
                     Assert.NotEqual(0.0, Convert.ToDouble(TestDb.Scalar("SELECT SUM(Liquido) FROM talaovencmzm")));
 
                     Run(frm, "btnFinalize_Click");
-                    Assert.Equal("1,2", TestDb.Scalar("SELECT GROUP_CONCAT(Pers_ID ORDER BY Pers_ID) FROM talaovencfinal WHERE batchNo='2024-03'"));
+                    Assert.Equal("1,2,3,4", TestDb.Scalar("SELECT GROUP_CONCAT(Pers_ID ORDER BY Pers_ID) FROM talaovencfinal WHERE batchNo='2024-03'"));
                 }
             });
         }
