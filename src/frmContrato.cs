@@ -198,6 +198,7 @@ namespace ObneTix
                     }
                     txtHoursPerMonth.Value = (double)ac.HorasTrab;
                     txtDiasTrabalho.Value = ac.DiasTrab;
+                    txtComentatio.Text = ac.Comentario;
 
                     // Text is set as well as SelectedItem. With a DropDownList box, the text
                     // selects the list entry with the same display text when the retrieved object
@@ -823,7 +824,7 @@ namespace ObneTix
         }
         /// <summary>
         /// When the function with ID 9999 is chosen, the function table editor opens. The function
-        /// list is not reloaded after the editor closes.
+        /// list is then reloaded so that newly added functions appear.
         /// </summary>
         private void cboFuncao_SelectionChangeCommitted(object sender, EventArgs e)
         {
@@ -833,6 +834,7 @@ namespace ObneTix
                 frmTabela formModal = new frmTabela(cUser, "caresoft", "funcao", "funcao", "Função", "funID", "", "", "");
                 formModal.ShowDialog();
                 formModal.Dispose();
+                GetFuncao();
 
             }
 

@@ -135,6 +135,7 @@ namespace ObneTix
                                 // looked for in whatever list cboPessoal already holds.
                                 cboPessoal.SelectedItem = pessoal;
                                 cboPessoal.Text = pessoal.NomeCompleto;
+                                thisPessoal = pessoal;
                             }
                         }
                         txtNotasApprisee.Value = avaliacao.Appraisee;
@@ -144,6 +145,7 @@ namespace ObneTix
                         txtCommentsAppraisor.Text = avaliacao.Comments_Appraisor;
                         // The sub-KPI definition panel is filled from the appraisal's KPIId.
                         LoadSubEvaluation(avaliacao.KPIId);
+                        subKey = new CGTabelas.EvaluationSubKey(cUser).Retrieve(avaliacao.KPIId);
                         // Reapplies the current mode so the Edit button reflects the pfKey just
                         // set by the grid.
                         ChangeCtrlStatus(cMode);
@@ -404,8 +406,8 @@ namespace ObneTix
         }
 
         /// <summary>
-        /// Each row entered loads that appraisal into the form. Rows whose Id cell is null are
-        /// ignored.
+        /// Each row entered loads that appraisal into the form; its employee and sub-KPI become the
+        /// ones Save writes. Rows whose Id cell is null are ignored.
         /// </summary>
         private void dgvView_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
@@ -434,8 +436,8 @@ namespace ObneTix
 
 
         /// <summary>
-        /// thisPessoal changes only on a user commit. Save reads this field, not
-        /// cboPessoal.SelectedItem.
+        /// thisPessoal changes on a user commit and when a grid row is entered. Save reads this
+        /// field, not cboPessoal.SelectedItem.
         /// </summary>
         private void cboPessoal_SelectionChangeCommitted(object sender, EventArgs e)
         {

@@ -124,16 +124,5 @@ namespace ObneTix.Tests
             Assert.True(bank.GetBanco(p.PersID, ref banco, ref conta));
             Assert.Equal(("Millennium BIM", "99887766"), (banco, conta));
         }
-
-        [Fact]
-        public void FunctionAndBankListsOfferTheNewEntry()
-        {
-            var p = NewEmployee();
-            TestDb.Execute("INSERT INTO funcao (funcao) VALUES ('Contabilista');");
-            var funcoes = new Funcao(user).Lista();
-            Assert.Equal(new[] { "Contabilista", "<Novo...>" }, funcoes.Select(f => f.ToString()));
-            Assert.Equal(9999, funcoes.Last().funcaoID);
-            Assert.Equal(9999, Assert.Single(new PessoalBanco(user).Lista(p.PersID)).BancoID);
-        }
     }
 }

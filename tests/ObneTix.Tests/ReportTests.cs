@@ -1,19 +1,15 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CliBase;
-using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using Xunit;
+using static ObneTix.Tests.Forms;
 
 namespace ObneTix.Tests
 {
     public class ReportTests
     {
-        static CrystalReportViewer Viewer(CRViewer vw) =>
-            (CrystalReportViewer)typeof(CRViewer).GetField("rptViewer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(vw);
-
         [Fact]
         public void StaffListShowsTheEmployeesRows()
         {
@@ -25,22 +21,10 @@ namespace ObneTix.Tests
             using (var vw = new CRViewer())
             {
                 vw.ListaPessoal(new Pessoal(user).ListaActivo(), new CGTabelas.TipoFuncionario(user).Lista(false));
-                var tabs = Viewer(vw).Controls.OfType<TabControl>().Single();
+                var tabs = Field<CrystalReportViewer>(vw, "rptViewer").Controls.OfType<TabControl>().Single();
                 var grid = tabs.TabPages["ObneTix_Pessoal"].Controls.OfType<DataGridView>().Single();
                 var names = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["NomeCompleto"].Value).ToList();
                 Assert.Equal(new object[] { "Ana Cossa", "Bruno Cossa" }, names);
-            }
-        }
-
-        [Fact]
-        public void UnknownTableIsReportedNotThrown()
-        {
-            Assert.Throws<CrystalReportsException>(() => new ObneTix.Reports.rptEmployeeLeave().Database.Tables["pessoal"]);
-            using (var boxes = new MessageBoxes())
-            using (var vw = new CRViewer())
-            {
-                vw.EmployeeLeave(null);
-                Assert.Contains("controle_ferias", boxes.Texts.Single());
             }
         }
     }

@@ -1,24 +1,17 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CaresoftDevelopment2010;
 using CliBase;
 using DevComponents.DotNetBar;
 using Xunit;
+using static ObneTix.Tests.Forms;
 
 namespace ObneTix.Tests
 {
     /// <summary>The start and the windows of MDIMain: login, employee search, bonus list, salary processing.</summary>
     public class StartTests
     {
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        internal static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
-
-        internal static void Run(object o, string handler) =>
-            o.GetType().GetMethod(handler, Private).Invoke(o, new object[] { o, EventArgs.Empty });
-
         static System_Users Admin()
         {
             TestDb.Reset();
@@ -128,11 +121,12 @@ namespace ObneTix.Tests
                     Assert.Contains(main.MdiChildren, f => f.GetType() == window);
                     foreach (Form f in main.MdiChildren) f.Close();
                 }
-                foreach (var handler in new[] { "btnFichaIndividual_Click", "buttonItem2_Click", "btnRelatorioAvaliacao_Click" })
+                foreach (var (handler, table) in new[] { ("btnFichaIndividual_Click", "pessoal"), ("buttonItem2_Click", "ObneTix_Pessoal"), ("btnRelatorioAvaliacao_Click", "pessoal") })
                 {
                     Run(main, handler);
                     var viewer = Application.OpenForms.OfType<CRViewer>().Single();
-                    Assert.NotEmpty(Field<Control>(viewer, "rptViewer").Controls);
+                    var tabs = Field<Control>(viewer, "rptViewer").Controls.OfType<TabControl>().Single();
+                    Assert.Equal("Ana Cossa", tabs.TabPages[table].Controls.OfType<DataGridView>().Single().Rows[0].Cells["NomeCompleto"].Value);
                     viewer.Close();
                 }
             }

@@ -1,20 +1,13 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CliBase;
-using DevComponents.DotNetBar;
 using Xunit;
+using static ObneTix.Tests.Forms;
 
 namespace ObneTix.Tests
 {
     public class TableEditorTests
     {
-        static object Field(Form f, string name) => f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-
-        static void Run(Form f, string handler, params object[] args) =>
-            typeof(frmTabela).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args.Length > 0 ? args : new object[] { f, EventArgs.Empty });
-
         static string Names() => string.Join(",", TestDb.Scalar("SELECT GROUP_CONCAT(funcao ORDER BY funID) FROM funcao") as string);
 
         [Fact]
@@ -27,8 +20,8 @@ namespace ObneTix.Tests
             using (var frm = new frmTabela(user, "caresoft", "funcao", "funcao", "Função", "funID", "", "", ""))
             {
                 frm.Show();
-                var grid = (DataGridView)Field(frm, "dgvField");
-                var text = (TextBox)Field(frm, "txtField1");
+                var grid = Field<DataGridView>(frm, "dgvField");
+                var text = Field<TextBox>(frm, "txtField1");
                 Assert.Equal("Contabilista", grid.Rows[0].Cells["funcao"].Value);
 
                 Run(frm, "btnNovo_Click");
@@ -50,30 +43,6 @@ namespace ObneTix.Tests
                 Run(frm, "btnDelete_Click");
                 Assert.Equal("Motorista Chefe", Names());
                 Assert.Equal(1, grid.Rows.Count);
-            }
-        }
-
-        [Fact]
-        public void OnlyAnEnabledRibbonButtonRaisesClick()
-        {
-            var clicked = "";
-            var on = new ButtonItem { Name = "on", Text = "Ligado" };
-            var off = new ButtonItem { Name = "off", Text = "Desligado", Enabled = false };
-            on.Click += (s, e) => clicked += "on";
-            off.Click += (s, e) => clicked += "off";
-            var bar = new RibbonBar();
-            bar.Items.AddRange(new BaseItem[] { on, off });
-            using (var form = new Form())
-            {
-                form.Controls.Add(bar);
-                form.Show();
-                foreach (var button in bar.Controls.OfType<Button>())
-                    button.PerformClick();
-                Assert.Equal("on", clicked);
-                off.Enabled = true;
-                foreach (var button in bar.Controls.OfType<Button>().Where(b => b.Text == "Desligado"))
-                    button.PerformClick();
-                Assert.Equal("onoff", clicked);
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -47,6 +48,27 @@ namespace ObneTix.Tests
                 conn.Open();
                 return new MySqlCommand(sql, conn).ExecuteScalar();
             }
+        }
+    }
+
+    /// <summary>A window's private fields and handlers, reached by reflection as the tests drive it.</summary>
+    public static class Forms
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+
+        public static T Field<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(name, Private) is FieldInfo f) return (T)f.GetValue(o);
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>Runs a handler with (o, EventArgs.Empty), or with the arguments given.</summary>
+        public static void Run(object o, string handler, params object[] args)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+                if (t.GetMethod(handler, Private) is MethodInfo m) { m.Invoke(o, args.Length > 0 ? args : new object[] { o, EventArgs.Empty }); return; }
+            throw new MissingMethodException(handler);
         }
     }
 

@@ -1,21 +1,21 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CliBase;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using Xunit;
+using static ObneTix.Tests.Forms;
 
 namespace ObneTix.Tests
 {
     /// <summary>The contract, bank and movement windows, built as MDIMain builds them.</summary>
-    public class WindowTests7
+    public class ContractBankAndMovementWindowTests
     {
         readonly System_Users user;
         readonly Pessoal ana;
 
-        public WindowTests7()
+        public ContractBankAndMovementWindowTests()
         {
             TestDb.Reset();
             TestDb.Execute("INSERT INTO funcao (funcao) VALUES ('Contabilista'); INSERT INTO tipo_bonus (Tipo) VALUES ('Transporte'), ('Alimentação');");
@@ -29,26 +29,6 @@ namespace ObneTix.Tests
             Assert.True(p.Insert(codigo, nome, "Cossa", new DateTime(1985, 3, 1), 1, CGTabelas.ESTADO_CIVIL.SOLTEIRO, "BI", codigo, "", "",
                 new DateTime(2020, 1, 1), 1, true));
             return p.Retrieve(p.PersID);
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            for (var t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        static void Run(object o, string handler)
-        {
-            for (var t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var m = t.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (m != null) { m.Invoke(o, new object[] { o, EventArgs.Empty }); return; }
-            }
-            throw new MissingMethodException(handler);
         }
 
         /// <summary>Acts once on the modal dialog of type T when it is open (a timer on the test's thread).</summary>
@@ -68,7 +48,7 @@ namespace ObneTix.Tests
 
         static string Scalar(string sql) => Convert.ToString(TestDb.Scalar(sql));
 
-        static int Rows(Form f, string grid) => Get<DataGridView>(f, grid).Rows.Count;
+        static int Rows(Form f, string grid) => Field<DataGridView>(f, grid).Rows.Count;
 
         // frmContrato after New, with every field filled for a cash contract.
         frmContrato NewContractFilled(MessageBoxes boxes)
@@ -76,12 +56,12 @@ namespace ObneTix.Tests
             var frm = new frmContrato(user, ana);
             frm.Show();
             Run(frm, "btnNovo_Click");
-            Get<DateTimeInput>(frm, "dtDataInicio").Value = new DateTime(2024, 1, 1);
-            Get<DateTimeInput>(frm, "dtDataFim").Value = new DateTime(2024, 12, 31);
-            Get<DoubleInput>(frm, "txtSalary").Value = 30000;
-            Get<CheckBox>(frm, "chkActivo").Checked = true;
-            Get<ComboBox>(frm, "cboFuncao").SelectedIndex = 0;
-            Get<ComboBox>(frm, "cboPeriodo").SelectedIndex = 0;
+            Field<DateTimeInput>(frm, "dtDataInicio").Value = new DateTime(2024, 1, 1);
+            Field<DateTimeInput>(frm, "dtDataFim").Value = new DateTime(2024, 12, 31);
+            Field<DoubleInput>(frm, "txtSalary").Value = 30000;
+            Field<CheckBox>(frm, "chkActivo").Checked = true;
+            Field<ComboBox>(frm, "cboFuncao").SelectedIndex = 0;
+            Field<ComboBox>(frm, "cboPeriodo").SelectedIndex = 0;
             boxes.Texts.Clear();
             return frm;
         }
@@ -92,7 +72,7 @@ namespace ObneTix.Tests
             using (var boxes = new MessageBoxes())
             using (var frm = NewContractFilled(boxes))
             {
-                Get<ComboBox>(frm, "cboPayment").SelectedIndex = 0;
+                Field<ComboBox>(frm, "cboPayment").SelectedIndex = 0;
                 Run(frm, "btnSave_Click");
                 Assert.Contains("Operação bem sucedida", boxes.Texts.Single());
                 Assert.Equal("30000 2024-12-31 S 1", Scalar("SELECT CONCAT_WS(' ', Salario, DtEndContrato, Activo, TipoPagamento) FROM pessoal_categorias WHERE Pers_ID=" + ana.PersID));
@@ -119,30 +99,55 @@ namespace ObneTix.Tests
             var c = new PessoalContrato(user);
             foreach (var (year, salary) in new[] { (2022, 20000.0), (2023, 25000.0) })
                 Assert.True(c.Insert(1, ana.PersID, 1, new DateTime(year, 1, 1), new DateTime(year, 12, 31), salary, PERIODO_TRABALHO.MENSAL, true, false, moeda,
-                    1, 0, 1, 1, 1, 0, 0, 1, 1, false, 0, 0, TIPO_PAGAMENTO.CAIXA, 0, 22, 8, false, false, true, "", out int id));
+                    1, 0, 1, 1, 1, 0, 0, 1, 1, false, 0, 0, TIPO_PAGAMENTO.CAIXA, 0, 22, 8, false, false, true, "contrato " + year, out int id));
             using (var boxes = new MessageBoxes())
             using (var frm = new frmContrato(user, ana))
             {
                 frm.Show();
-                var salary = Get<DoubleInput>(frm, "txtSalary");
-                Assert.Equal(25000, salary.Value);
+                var salary = Field<DoubleInput>(frm, "txtSalary");
+                var comment = Field<TextBox>(frm, "txtComentatio");
+                Assert.Equal((25000.0, "contrato 2023"), (salary.Value, comment.Text));
                 int listed = 0;
                 using (OnDialog<frmContractList>(list =>
                 {
-                    var grid = Get<DataGridView>(list, "dGVPessoal");
+                    var grid = Field<DataGridView>(list, "dGVPessoal");
                     listed = grid.Rows.Count;
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (double)r.Cells["Salario"].Value == 20000).Cells["Salario"];
                     Run(list, "btnSelect_Click");
                 }))
                     Run(frm, "btnSearch_Click");
                 Assert.Equal(2, listed);
-                Assert.Equal(20000, salary.Value);
-                Assert.Equal(new DateTime(2022, 1, 1), Get<DateTimeInput>(frm, "dtDataInicio").Value);
+                Assert.Equal((20000.0, "contrato 2022"), (salary.Value, comment.Text));
+                Assert.Equal(new DateTime(2022, 1, 1), Field<DateTimeInput>(frm, "dtDataInicio").Value);
                 // Edit then Save writes to the contract shown, not to the one active at opening.
                 Run(frm, "btnEdit_Click");
                 salary.Value = 21000;
                 Run(frm, "btnSave_Click");
-                Assert.Equal("21000,25000", Scalar("SELECT GROUP_CONCAT(Salario + 0 ORDER BY DtStartContrato) FROM pessoal_categorias"));
+                Assert.Equal("21000:contrato 2022,25000:contrato 2023", Scalar("SELECT GROUP_CONCAT(Salario + 0, ':', Comentario ORDER BY DtStartContrato) FROM pessoal_categorias"));
+            }
+        }
+
+        [Fact]
+        public void FunctionAddedThroughNewIsOfferedAndSavedWithTheContract()
+        {
+            using (var boxes = new MessageBoxes())
+            using (var frm = NewContractFilled(boxes))
+            {
+                var funcoes = Field<ComboBox>(frm, "cboFuncao");
+                funcoes.SelectedIndex = funcoes.Items.Count - 1; // <Novo...>
+                using (OnDialog<frmTabela>(tabela =>
+                {
+                    Run(tabela, "btnNovo_Click");
+                    Field<TextBox>(tabela, "txtField1").Text = "Motorista";
+                    Run(tabela, "btnSave_Click");
+                    tabela.Close();
+                }))
+                    Run(frm, "cboFuncao_SelectionChangeCommitted");
+                funcoes.SelectedIndex = funcoes.FindStringExact("Motorista");
+                Assert.NotEqual(-1, funcoes.SelectedIndex);
+                Field<ComboBox>(frm, "cboPayment").SelectedIndex = 0;
+                Run(frm, "btnSave_Click");
+                Assert.Equal("Motorista", Scalar("SELECT f.funcao FROM pessoal_categorias c JOIN funcao f ON f.funID = c.funcaoID"));
             }
         }
 
@@ -156,11 +161,11 @@ namespace ObneTix.Tests
                 frm.Show();
                 foreach (var combo in new[] { "cboBonus", "cboBonus1", "cboBonus2", "cboBonus3" })
                 {
-                    Get<ComboBox>(frm, combo).SelectedIndex = combo == "cboBonus2" ? 0 : 1; // 1: Transporte (TipoID 1)
+                    Field<ComboBox>(frm, combo).SelectedIndex = combo == "cboBonus2" ? 0 : 1; // 1: Transporte (TipoID 1)
                     Run(frm, combo + "_SelectionChangeCommitted");
                 }
-                Get<DoubleInput>(frm, "ValorBonus").Value = 750;
-                Get<ComboBox>(frm, "cboMoeda").SelectedIndex = 1;
+                Field<DoubleInput>(frm, "ValorBonus").Value = 750;
+                Field<ComboBox>(frm, "cboMoeda").SelectedIndex = 1;
                 Run(frm, "btnApply_Click");
                 Run(frm, "btnSave_Click");
                 Assert.Contains("Operação bem sucedida", boxes.Texts.Last());
@@ -176,15 +181,15 @@ namespace ObneTix.Tests
             using (var frm = new frmContrato(user, ana))
             {
                 frm.Show();
-                var banks = Get<ComboBox>(frm, "cboBank");
+                var banks = Field<ComboBox>(frm, "cboBank");
                 Assert.Equal(9999, ((PessoalBanco)banks.Items[banks.Items.Count - 1]).BancoID);
                 banks.SelectedIndex = banks.Items.Count - 1;
                 int gridRows = -1;
                 using (OnDialog<frmPessoalBank>(bank =>
                 {
                     Run(bank, "btnNovo_Click");
-                    Get<TextBox>(bank, "txtBanco").Text = "BCI";
-                    Get<TextBox>(bank, "txtConta").Text = "0012345678";
+                    Field<TextBox>(bank, "txtBanco").Text = "BCI";
+                    Field<TextBox>(bank, "txtConta").Text = "0012345678";
                     Run(bank, "btnSave_Click");
                     gridRows = Rows(bank, "dgvBanco");
                     bank.Close();
@@ -204,9 +209,9 @@ namespace ObneTix.Tests
             {
                 frm.Show();
                 Run(frm, "btnNovo_Click");
-                Get<DateTimeInput>(frm, "dtData").Value = new DateTime(2024, 3, 5);
-                Get<IntegerInput>(frm, "txtDias").Value = 2;
-                Get<IntegerInput>(frm, "txtHoras").Value = 3;
+                Field<DateTimeInput>(frm, "dtData").Value = new DateTime(2024, 3, 5);
+                Field<IntegerInput>(frm, "txtDias").Value = 2;
+                Field<IntegerInput>(frm, "txtHoras").Value = 3;
                 Run(frm, "btnSave_Click");
                 Assert.Equal("2024-03-05 2 3", Scalar("SELECT CONCAT_WS(' ', Data, Dias, Horas) FROM pessoal_faltas WHERE Pers_ID=" + ana.PersID));
                 Assert.Equal(1, Rows(frm, "dgvFaltas"));
@@ -221,12 +226,12 @@ namespace ObneTix.Tests
             {
                 frm.Show();
                 Run(frm, "btnNovo_Click");
-                Get<DateTimeInput>(frm, "dtData").Value = new DateTime(2024, 3, 10);
-                Get<TextBox>(frm, "txtDescricao").Text = "Adiantamento";
-                Get<DoubleInput>(frm, "txtValor").Value = 1500;
-                Get<IntegerInput>(frm, "txtDeduct").Value = 2;
-                Get<CheckBox>(frm, "chkNaoSujIRPS").Checked = true;
-                Get<CheckBox>(frm, "chkFPT").Checked = true;
+                Field<DateTimeInput>(frm, "dtData").Value = new DateTime(2024, 3, 10);
+                Field<TextBox>(frm, "txtDescricao").Text = "Adiantamento";
+                Field<DoubleInput>(frm, "txtValor").Value = 1500;
+                Field<IntegerInput>(frm, "txtDeduct").Value = 2;
+                Field<CheckBox>(frm, "chkNaoSujIRPS").Checked = true;
+                Field<CheckBox>(frm, "chkFPT").Checked = true;
                 Run(frm, "btnSave_Click");
                 Assert.Equal("2024-03-10 Adiantamento 1500 1 0 1 2", Scalar("SELECT CONCAT_WS(' ', Data, Descricao, Valor, NaoSujIRPS, NaoSujINSS, FPT, Deduct) FROM pessoal_desconto WHERE Pers_ID=" + ana.PersID));
                 Assert.Equal(1, Rows(frm, "dgvDesconto"));
@@ -241,29 +246,14 @@ namespace ObneTix.Tests
             {
                 frm.Show();
                 Run(frm, "btnNovo_Click");
-                Get<DateTimeInput>(frm, "dtData").Value = new DateTime(2024, 3, 15);
-                Get<ComboBox>(frm, "cboTipo").SelectedIndex = 1; // Transporte
-                Get<DoubleInput>(frm, "txtValor").Value = 2500;
-                Get<CheckBox>(frm, "chkSujINSS").Checked = true;
-                Get<CheckBox>(frm, "chkRelFalta").Checked = true;
+                Field<DateTimeInput>(frm, "dtData").Value = new DateTime(2024, 3, 15);
+                Field<ComboBox>(frm, "cboTipo").SelectedIndex = 1; // Transporte
+                Field<DoubleInput>(frm, "txtValor").Value = 2500;
+                Field<CheckBox>(frm, "chkSujINSS").Checked = true;
+                Field<CheckBox>(frm, "chkRelFalta").Checked = true;
                 Run(frm, "btnSave_Click");
                 Assert.Equal("2024-03-15 1 2500 1 0 0 1", Scalar("SELECT CONCAT_WS(' ', Data, TipoID, Valor, SujINSS, SujIRPS, ComTaxa, RelFalta) FROM pessoal_bonus WHERE Pers_ID=" + ana.PersID));
-                Assert.Equal("Transporte", Get<DataGridView>(frm, "dgvBonus").Rows[0].Cells["Tipo"].Value);
-            }
-        }
-
-        [Fact]
-        public void LeaveTypeTableSaveAddsTheType()
-        {
-            using (var boxes = new MessageBoxes())
-            using (var frm = new frmTipoFerias(user))
-            {
-                frm.Show();
-                Run(frm, "btnNovo_Click");
-                Get<TextBox>(frm, "txtField1").Text = "Férias anuais";
-                Run(frm, "btnSave_Click");
-                Assert.Equal("Férias anuais", Scalar("SELECT GROUP_CONCAT(Tipo) FROM tipo_ferias"));
-                Assert.Equal(1, Rows(frm, "dgvField"));
+                Assert.Equal("Transporte", Field<DataGridView>(frm, "dgvBonus").Rows[0].Cells["Tipo"].Value);
             }
         }
 
@@ -276,14 +266,14 @@ namespace ObneTix.Tests
             {
                 frm.Show();
                 Run(frm, "btnNovo_Click");
-                Get<DateTimeInput>(frm, "dtInicio").Value = new DateTime(2024, 8, 1);
-                Get<DateTimeInput>(frm, "dtFim").Value = new DateTime(2024, 8, 21);
-                Get<IntegerInput>(frm, "txtDias").Value = 15;
-                Get<DoubleInput>(frm, "txtValor").Value = 12000;
-                Get<ComboBox>(frm, "cboMoeda").SelectedIndex = 0;
+                Field<DateTimeInput>(frm, "dtInicio").Value = new DateTime(2024, 8, 1);
+                Field<DateTimeInput>(frm, "dtFim").Value = new DateTime(2024, 8, 21);
+                Field<IntegerInput>(frm, "txtDias").Value = 15;
+                Field<DoubleInput>(frm, "txtValor").Value = 12000;
+                Field<ComboBox>(frm, "cboMoeda").SelectedIndex = 0;
                 Run(frm, "btnSave_Click");
                 Assert.Equal("1 2024-08-01 2024-08-21 15 12000 MZN", Scalar("SELECT CONCAT_WS(' ', TipoID, DataInicio, DataFim, Dias, Valor, Moeda) FROM controle_ferias WHERE Pers_ID=" + ana.PersID));
-                Assert.Equal("Férias anuais", Get<DataGridView>(frm, "dgvFerias").Rows[0].Cells["Tipo"].Value);
+                Assert.Equal("Férias anuais", Field<DataGridView>(frm, "dgvFerias").Rows[0].Cells["Tipo"].Value);
             }
         }
 

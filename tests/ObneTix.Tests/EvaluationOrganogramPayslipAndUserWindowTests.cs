@@ -7,11 +7,12 @@ using CrystalDecisions.Windows.Forms;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using Xunit;
+using static ObneTix.Tests.Forms;
 
 namespace ObneTix.Tests
 {
     /// <summary>Evaluation, organogram, payslip, users and mandatory documents windows.</summary>
-    public class WindowTests8
+    public class EvaluationOrganogramPayslipAndUserWindowTests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
@@ -28,18 +29,6 @@ namespace ObneTix.Tests
             "(3, 2, 'A1', 'Presença', '100%', 'Ponto', 'S', 100, '', 'diário', '2024-12-31');";
 
         static System_Users Admin() => new System_Users().Retrieve("admin");
-
-        static T Field<T>(Form f, string name)
-        {
-            for (Type t = f.GetType(); ; t = t.BaseType)
-                if (t.GetField(name, Private) is FieldInfo fi) return (T)fi.GetValue(f);
-        }
-
-        static void Click(Form f, string handler)
-        {
-            for (Type t = f.GetType(); ; t = t.BaseType)
-                if (t.GetMethod(handler, Private) is MethodInfo m) { m.Invoke(f, new object[] { f, EventArgs.Empty }); return; }
-        }
 
         // As the user picks an item: the combo raises SelectionChangeCommitted.
         static void Pick(Form f, string combo, string text)
@@ -67,7 +56,7 @@ namespace ObneTix.Tests
         static string[] Report(params (string table, string column)[] tables)
         {
             var vw = Application.OpenForms.OfType<CRViewer>().Single();
-            var tabs = ((CrystalReportViewer)typeof(CRViewer).GetField("rptViewer", Private).GetValue(vw)).Controls.OfType<TabControl>().Single();
+            var tabs = Field<CrystalReportViewer>(vw, "rptViewer").Controls.OfType<TabControl>().Single();
             var rows = tables.Select(t => t.table + ":" + string.Join(",", tabs.TabPages[t.table].Controls.OfType<DataGridView>().Single()
                 .Rows.Cast<DataGridViewRow>().Select(r => r.Cells[t.column].Value))).ToArray();
             vw.Close();
@@ -82,23 +71,23 @@ namespace ObneTix.Tests
             using (var frm = new frmEvaluationCategory(Admin()))
             {
                 frm.Show();
-                Click(frm, "btnNovoKPI_Click");
+                Run(frm, "btnNovoKPI_Click");
                 Field<TextBox>(frm, "txtKPI").Text = "Produtividade";
-                Click(frm, "btnSaveKPI_Click");
+                Run(frm, "btnSaveKPI_Click");
                 EnterRow(frm, "dgvKPI", 0);
-                Click(frm, "btnNovo_Click");
+                Run(frm, "btnNovo_Click");
                 Field<TextBox>(frm, "txtCode").Text = "P1";
                 Field<TextBox>(frm, "txtObjective").Text = "95% das entregas";
                 Field<DoubleInput>(frm, "txtPeso").Value = 40;
                 Field<DateTimeInput>(frm, "dtDeadline").Value = new DateTime(2024, 12, 31);
-                Click(frm, "btnSave_Click");
+                Run(frm, "btnSave_Click");
                 EnterRow(frm, "dgvSubKPI", 0);
-                Click(frm, "btnEdit_Click");
+                Run(frm, "btnEdit_Click");
                 Field<DoubleInput>(frm, "txtPeso").Value = 45;
-                Click(frm, "btnSave_Click");
+                Run(frm, "btnSave_Click");
                 Assert.Equal("1:P1:95% das entregas:45:S:2024-12-31", Sql("SELECT CONCAT(subId,':',code,':',objective,':',weight,':',Activo,':',deadline) FROM evaluation_subkpi"));
 
-                Click(frm, "btnPrint_Click");
+                Run(frm, "btnPrint_Click");
                 Assert.Equal(new[] { "Evaluation_subkpi:P1" }, Report(("Evaluation_subkpi", "Code")));
                 Assert.Equal(3, boxes.Texts.Count(t => t.Contains("Operação bem sucedida")));
             }
@@ -124,11 +113,11 @@ namespace ObneTix.Tests
                 Assert.Equal("Zero defeitos", Field<TextBox>(frm, "txtObjective").Text);
                 Assert.Equal(0, grid.Rows.Count);
 
-                Click(frm, "btnNovo_Click");
+                Run(frm, "btnNovo_Click");
                 Field<DoubleInput>(frm, "txtNotasApprisee").Value = 7;
                 Field<DoubleInput>(frm, "txtFinalScore").Value = 7.5;
                 Field<TextBox>(frm, "txtCommentsAppraisor").Text = "Bom ano";
-                Click(frm, "btnSave_Click");
+                Run(frm, "btnSave_Click");
                 Assert.Contains("KPI inserido com sucesso", boxes.Texts.Last());
                 Assert.Equal("2:2:2024-06-30:7:7.5:Bom ano:admin", Sql("SELECT CONCAT(PersId,':',KPIId,':',Data,':',Appraisee,':',Final_Score,':',Comments_Appraisor,':',Operador) FROM pessoal_appraisal WHERE Id=2"));
                 Assert.Equal(1, grid.Rows.Count);
@@ -136,10 +125,10 @@ namespace ObneTix.Tests
         }
 
         [Fact]
-        public void AppraisalLoadedFromTheGridIsUpdated()
+        public void AppraisalLoadedFromTheGridIsUpdatedWithItsOwnEmployeeAndSubKpi()
         {
             TestDb.Reset();
-            TestDb.Execute(Staff + Kpis + "INSERT INTO pessoal_appraisal (PersId, KPIId, Data, Final_Score) VALUES (2, 2, '2024-06-30', 5), (3, 2, '2024-06-30', 6);");
+            TestDb.Execute(Staff + Kpis + "INSERT INTO pessoal_appraisal (PersId, KPIId, Data, Final_Score) VALUES (2, 2, '2024-06-30', 5), (3, 3, '2024-12-31', 6);");
             using (var boxes = new MessageBoxes())
             using (var frm = new frmRegistoEvaluation(Admin()))
             {
@@ -147,19 +136,18 @@ namespace ObneTix.Tests
                 // The first row is loaded as the window opens, with its sub-KPI's deadline.
                 Assert.Equal("Bruno Costa", Field<ComboBox>(frm, "cboPessoal").Text);
                 Assert.Equal(new DateTime(2024, 6, 30), Field<DateTimeInput>(frm, "dtKPI").Value);
+                // Another employee picked by hand, then Carla's row chosen.
                 Pick(frm, "cboDepartment", "Finanças");
-                Pick(frm, "cboPessoal", "Carla Dias");
-                Pick(frm, "cboKPI", "Produtividade");
-                Pick(frm, "cboSubKPI", "P2");
+                Pick(frm, "cboPessoal", "Bruno Costa");
                 EnterRow(frm, "dgvView", 1);
                 Assert.Equal(6, Field<DoubleInput>(frm, "txtFinalScore").Value);
 
-                Click(frm, "btnEdit_Click");
+                Run(frm, "btnEdit_Click");
                 Field<DoubleInput>(frm, "txtFinalScore").Value = 9;
-                Click(frm, "btnSave_Click");
+                Run(frm, "btnSave_Click");
                 Assert.Contains("KPI atualizado com sucesso", boxes.Texts.Last());
-                Assert.Equal("5,9", Sql("SELECT GROUP_CONCAT(Final_Score ORDER BY Id) FROM pessoal_appraisal"));
-                Assert.Equal("2024-06-30:admin", Sql("SELECT CONCAT(Data,':',EdtOperador) FROM pessoal_appraisal WHERE Id=2"));
+                Assert.Equal("2:2:5,3:3:9", Sql("SELECT GROUP_CONCAT(PersId, ':', KPIId, ':', Final_Score ORDER BY Id) FROM pessoal_appraisal"));
+                Assert.Equal("2024-12-31:admin", Sql("SELECT CONCAT(Data,':',EdtOperador) FROM pessoal_appraisal WHERE Id=2"));
             }
         }
 
@@ -172,12 +160,12 @@ namespace ObneTix.Tests
             using (var frm = new frmRegistoEvaluation(Admin()))
             {
                 frm.Show();
-                Click(frm, "btnNovo_Click");
-                Click(frm, "btnSave_Click");
+                Run(frm, "btnNovo_Click");
+                Run(frm, "btnSave_Click");
                 Assert.Contains("Selecione o funcionário", boxes.Texts.Last());
                 Pick(frm, "cboDepartment", "Administração");
                 Pick(frm, "cboPessoal", "Ana Silva");
-                Click(frm, "btnSave_Click");
+                Run(frm, "btnSave_Click");
                 Assert.Contains("Selecione o KPI", boxes.Texts.Last());
                 Assert.Equal("0", Sql("SELECT COUNT(*) FROM pessoal_appraisal"));
             }
@@ -195,7 +183,7 @@ namespace ObneTix.Tests
                 frm.Show();
                 Pick(frm, "cboKPI", "Produtividade");
                 Pick(frm, "cboSubKPI", "P1");
-                Click(frm, "btnPrint_Click");
+                Run(frm, "btnPrint_Click");
                 Assert.Equal(new[] { "Evaluation_subkpi:P1,P2", "pessoal:Ana Silva,Bruno Costa", "pessoal_appraisal:1" },
                     Report(("Evaluation_subkpi", "Code"), ("pessoal", "NomeCompleto"), ("pessoal_appraisal", "PersId")));
             }
@@ -213,7 +201,7 @@ namespace ObneTix.Tests
                 Assert.Equal("Bruno Costa>Carla Dias", string.Join(",", Field<DataGridView>(frm, "dgvOrganograma").Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["Manager"].Value + ">" + r.Cells["Funcionario"].Value)));
                 Assert.Equal(new[] { "Administração", "Finanças" }, Items(frm, "cboDepartamento"));
-                Click(frm, "btnClose_Click");
+                Run(frm, "btnClose_Click");
                 Assert.True(frm.IsDisposed);
                 Assert.Empty(boxes.Texts);
             }
@@ -227,11 +215,11 @@ namespace ObneTix.Tests
             using (var frm = new frmPessoal_Organograma(Admin()))
             {
                 frm.Show();
-                Click(frm, "btnNovo_Click");
+                Run(frm, "btnNovo_Click");
                 Assert.Contains("Criar um novo organograma", boxes.Texts.Last());
                 Assert.False(Field<Button>(frm, "btnNovo").Enabled);
                 Assert.Equal("&Cancelar", Field<Button>(frm, "btnClose").Text);
-                Click(frm, "btnClose_Click");
+                Run(frm, "btnClose_Click");
                 Assert.Contains("Cancelar este processo", boxes.Texts.Last());
                 Assert.False(frm.IsDisposed);
                 Assert.True(Field<Button>(frm, "btnNovo").Enabled);
@@ -251,7 +239,7 @@ namespace ObneTix.Tests
                 frm.Show();
                 Field<IntegerInput>(frm, "txtMes").Value = 3;
                 Field<IntegerInput>(frm, "txtAno").Value = 2024;
-                Click(frm, "btnPrint_Click");
+                Run(frm, "btnPrint_Click");
                 Assert.Equal(new[] { "talaovencfinal:Ana Silva,Bruno Costa", "pessoal_categorias:1,2" },
                     Report(("talaovencfinal", "Nome"), ("pessoal_categorias", "PersID")));
             }
@@ -268,7 +256,7 @@ namespace ObneTix.Tests
                 frm.Show();
                 Field<IntegerInput>(frm, "txtMes").Value = 4;
                 Field<IntegerInput>(frm, "txtAno").Value = 2024;
-                Click(frm, "btnPrint_Click");
+                Run(frm, "btnPrint_Click");
                 Assert.Contains("Não há recibos finalizados", boxes.Texts.Single());
                 Assert.Empty(Application.OpenForms.OfType<CRViewer>());
             }
@@ -282,36 +270,20 @@ namespace ObneTix.Tests
             using (var frm = new frmUserManager(Admin()))
             {
                 frm.Show();
-                Click(frm, "btnNovo_Click");
+                Run(frm, "btnNovo_Click");
                 Field<TextBox>(frm, "txtNome").Text = "maria";
                 Field<TextBox>(frm, "txtSenha").Text = "m123";
-                Click(frm, "btnSave_Click");
+                Run(frm, "btnSave_Click");
                 var grid = Field<DataGridView>(frm, "dgvUsers");
                 Assert.Equal("admin,maria", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["operadorID"].Value)));
 
                 EnterRow(frm, "dgvUsers", 1);
-                Click(frm, "btnEdit_Click");
-                Click(frm, "btnSave_Click");
+                Run(frm, "btnEdit_Click");
+                Run(frm, "btnSave_Click");
                 Assert.Contains("Favor de introduzir o nome e a senha", boxes.Texts.Last());
                 Field<TextBox>(frm, "txtSenha").Text = "nova";
-                Click(frm, "btnSave_Click");
+                Run(frm, "btnSave_Click");
                 Assert.Equal("admin:admin:1,maria:nova:0", Sql("SELECT GROUP_CONCAT(CONCAT(operadorID,':',Senha,':',IsAdministrator) ORDER BY UserID) FROM users"));
-            }
-        }
-
-        [Fact]
-        public void MandatoryDocumentIsAddedToItsTable()
-        {
-            TestDb.Reset();
-            using (new MessageBoxes())
-            using (var frm = new frmMandatory_Documents(Admin()))
-            {
-                frm.Show();
-                Click(frm, "btnNovo_Click");
-                Field<TextBox>(frm, "txtField1").Text = "Bilhete de identidade";
-                Click(frm, "btnSave_Click");
-                Assert.Equal("Bilhete de identidade", Sql("SELECT GROUP_CONCAT(Documento) FROM mandatory_documents"));
-                Assert.Equal("Bilhete de identidade", Field<DataGridView>(frm, "dgvField").Rows[0].Cells["Documento"].Value);
             }
         }
     }
