@@ -154,6 +154,8 @@ INSERT INTO area (Area) VALUES ('Maputo Cidade');
 INSERT INTO areainss (areaINSS) VALUES ('Maputo');
 INSERT INTO equipa (Equipa) VALUES ('Geral');
 INSERT INTO orcamento (orcID, Orcamento) VALUES (0, 'Geral');
+-- The bonus types, which no window edits either.
+INSERT INTO tipo_bonus (Tipo) VALUES ('Transporte'), ('Alimentação'), ('Produtividade');
 
 -- Employees' bank accounts; pessoal_categorias.BancoID names the one a contract pays to.
 DROP TABLE IF EXISTS pessoal_banco;

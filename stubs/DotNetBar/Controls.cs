@@ -180,7 +180,9 @@ namespace DevComponents.DotNetBar.Controls
     /// Mono rebuilds a bound grid's generated columns when its handle or binding context is made, dropping what a
     /// window set on them before it was shown: those settings are kept by column name and put
     /// back, and the rows entered during the rebuild are reported once it is done. Mono also shows
-    /// a combo column's value rather than its DisplayMember: the display text is looked up here.
+    /// a combo column's value rather than its DisplayMember: the display text is looked up here,
+    /// and a combo cell commits its ValueMember value, not the text shown. A grid bound to a plain
+    /// list gets read-only columns under Mono: a column of a settable property is made editable.
     /// </summary>
     public class DataGridViewX : DataGridView
     {
@@ -233,23 +235,63 @@ namespace DevComponents.DotNetBar.Controls
                 base.OnRowEnter(e);
         }
 
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            DataGridViewColumn column = e.Column;
+            if (column.ReadOnly && !string.IsNullOrEmpty(column.DataPropertyName) && DataSource != null)
+            {
+                PropertyDescriptor property = ListBindingHelper.GetListItemProperties(DataSource).Find(column.DataPropertyName, false);
+                if (property != null && !property.IsReadOnly)
+                    column.ReadOnly = false;
+            }
+            if (column.CellTemplate?.GetType() == typeof(DataGridViewComboBoxCell))
+            {
+                var template = (DataGridViewComboBoxCell)column.CellTemplate;
+                column.CellTemplate = new ComboBoxValueCell { DataSource = template.DataSource, DisplayMember = template.DisplayMember, ValueMember = template.ValueMember };
+            }
+            base.OnColumnAdded(e);
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             var combo = e.ColumnIndex >= 0 ? Columns[e.ColumnIndex] as DataGridViewComboBoxColumn : null;
-            if (combo != null && combo.DataSource is IList items && !string.IsNullOrEmpty(combo.ValueMember) && !string.IsNullOrEmpty(combo.DisplayMember) && e.Value != null)
+            object item = FindItem(combo, combo?.ValueMember, e.Value);
+            if (item != null)
             {
-                foreach (object item in items)
-                {
-                    PropertyDescriptorCollection props = TypeDescriptor.GetProperties(item);
-                    if (Equals(props[combo.ValueMember]?.GetValue(item), e.Value))
-                    {
-                        e.Value = Convert.ToString(props[combo.DisplayMember]?.GetValue(item));
-                        e.FormattingApplied = true;
-                        break;
-                    }
-                }
+                e.Value = Convert.ToString(Member(item, combo.DisplayMember));
+                e.FormattingApplied = true;
             }
             base.OnCellFormatting(e);
+        }
+
+        /// <summary>The item of the combo column's list whose member equals value (or its text), or null.</summary>
+        private static object FindItem(DataGridViewComboBoxColumn combo, string member, object value)
+        {
+            if (combo == null || !(combo.DataSource is IList items) || string.IsNullOrEmpty(combo.ValueMember) || string.IsNullOrEmpty(combo.DisplayMember) || value == null)
+                return null;
+            foreach (object item in items)
+            {
+                object v = Member(item, member);
+                if (Equals(v, value) || Equals(Convert.ToString(v), value))
+                    return item;
+            }
+            return null;
+        }
+
+        private static object Member(object item, string member)
+        {
+            return TypeDescriptor.GetProperties(item)[member]?.GetValue(item);
+        }
+
+        /// <summary>A combo cell that commits the ValueMember of the item whose text was chosen.</summary>
+        private class ComboBoxValueCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                var combo = OwningColumn as DataGridViewComboBoxColumn;
+                object item = FindItem(combo, combo?.DisplayMember, formattedValue);
+                return item != null ? Member(item, combo.ValueMember) : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
         }
     }
 

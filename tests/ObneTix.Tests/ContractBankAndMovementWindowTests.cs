@@ -18,7 +18,7 @@ namespace ObneTix.Tests
         public ContractBankAndMovementWindowTests()
         {
             TestDb.Reset();
-            TestDb.Execute("INSERT INTO funcao (funcao) VALUES ('Contabilista'); INSERT INTO tipo_bonus (Tipo) VALUES ('Transporte'), ('Alimentação');");
+            TestDb.Execute("INSERT INTO funcao (funcao) VALUES ('Contabilista');");
             user = new System_Users().Retrieve("admin");
             ana = NewEmployee("A001", "Ana");
         }
@@ -152,25 +152,22 @@ namespace ObneTix.Tests
         }
 
         [Fact]
-        public void SalaryBonusTypesAndApplyAreSavedForEveryEmployee()
+        public void SalaryBonusAmountsTypedInTheGridAreSavedWithTheChosenType()
         {
             var bruno = NewEmployee("B002", "Bruno");
             using (var boxes = new MessageBoxes())
             using (var frm = new frmSalaryBonusChange(user))
             {
                 frm.Show();
-                foreach (var combo in new[] { "cboBonus", "cboBonus1", "cboBonus2", "cboBonus3" })
-                {
-                    Field<ComboBox>(frm, combo).SelectedIndex = combo == "cboBonus2" ? 0 : 1; // 1: Transporte (TipoID 1)
-                    Run(frm, combo + "_SelectionChangeCommitted");
-                }
-                Field<DoubleInput>(frm, "ValorBonus").Value = 750;
-                Field<ComboBox>(frm, "cboMoeda").SelectedIndex = 1;
-                Run(frm, "btnApply_Click");
+                var grid = Field<DataGridView>(frm, "dgvSubsidio");
+                foreach (var (p, amount) in new[] { (ana, "750"), (bruno, "900") })
+                    Edit(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["PersID"].Value == p.PersID).Cells["ValorBonus"], amount);
+                var types = Field<ComboBox>(frm, "cboBonus");
+                types.SelectedIndex = types.FindStringExact("Transporte");
+                Run(frm, "cboBonus_SelectionChangeCommitted");
                 Run(frm, "btnSave_Click");
                 Assert.Contains("Operação bem sucedida", boxes.Texts.Last());
-                foreach (var p in new[] { ana, bruno })
-                    Assert.Equal("1 750 1 2 1 USD", Scalar("SELECT CONCAT_WS(' ', TipoBonus, ValorBonus, TipoBonus_1, TipoBonus_2, TipoBonus_3, Moeda) FROM pessoal_salary_bonus WHERE Pers_ID=" + p.PersID));
+                Assert.Equal($"{ana.PersID}:1:750,{bruno.PersID}:1:900", Scalar("SELECT GROUP_CONCAT(Pers_ID, ':', TipoBonus, ':', ValorBonus ORDER BY Pers_ID) FROM pessoal_salary_bonus"));
             }
         }
 
@@ -247,7 +244,8 @@ namespace ObneTix.Tests
                 frm.Show();
                 Run(frm, "btnNovo_Click");
                 Field<DateTimeInput>(frm, "dtData").Value = new DateTime(2024, 3, 15);
-                Field<ComboBox>(frm, "cboTipo").SelectedIndex = 1; // Transporte
+                var tipo = Field<ComboBox>(frm, "cboTipo");
+                tipo.SelectedIndex = tipo.FindStringExact("Transporte");
                 Field<DoubleInput>(frm, "txtValor").Value = 2500;
                 Field<CheckBox>(frm, "chkSujINSS").Checked = true;
                 Field<CheckBox>(frm, "chkRelFalta").Checked = true;

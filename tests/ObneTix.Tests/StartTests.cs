@@ -133,24 +133,29 @@ namespace ObneTix.Tests
         }
 
         [Fact]
-        public void BonusListStoresEachFilledRow()
+        public void BonusListStoresEachFilledRowWithItsType()
         {
             var user = Admin();
-            NewEmployee(user, "A1", "Ana");
+            int ana = NewEmployee(user, "A1", "Ana");
             int bruno = NewEmployee(user, "B2", "Bruno");
-            TestDb.Execute("INSERT INTO tipo_bonus (TipoID, Tipo) VALUES (7, 'Produtividade')");
+            NewEmployee(user, "C3", "Carla");
             using (var boxes = new MessageBoxes())
             using (var frm = new frmBonusList(user))
             {
                 frm.Show();
                 Field<DevComponents.Editors.DateTimeAdv.DateTimeInput>(frm, "dtBonus").Value = new DateTime(2024, 3, 5);
-                var row = Field<DataGridView>(frm, "dGVPessoal").Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["PersID"].Value == bruno);
-                row.Cells["Montante"].Value = 1500.0;
-                row.Cells["cboTipoBonus"].Value = 7;
+                var grid = Field<DataGridView>(frm, "dGVPessoal");
+                foreach (var (id, tipo, valor) in new[] { (ana, "Alimentação", "800"), (bruno, "Produtividade", "1500") })
+                {
+                    var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["PersID"].Value == id);
+                    Edit(grid, row.Cells["cboTipoBonus"], tipo);
+                    Edit(grid, row.Cells["Montante"], valor);
+                }
                 Run(frm, "btnSalvar_Click");
                 Assert.Empty(boxes.Texts);
             }
-            Assert.Equal($"{bruno}:7:2024-03-05:1500", TestDb.Scalar("SELECT GROUP_CONCAT(CONCAT(Pers_ID, ':', TipoID, ':', Data, ':', Valor + 0)) FROM pessoal_bonus"));
+            Assert.Equal($"{ana}:2:2024-03-05:800,{bruno}:3:2024-03-05:1500",
+                TestDb.Scalar("SELECT GROUP_CONCAT(CONCAT(Pers_ID, ':', TipoID, ':', Data, ':', Valor + 0) ORDER BY Pers_ID) FROM pessoal_bonus"));
         }
 
         [Fact]

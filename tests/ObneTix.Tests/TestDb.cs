@@ -70,6 +70,18 @@ namespace ObneTix.Tests
                 if (t.GetMethod(handler, Private) is MethodInfo m) { m.Invoke(o, args.Length > 0 ? args : new object[] { o, EventArgs.Empty }); return; }
             throw new MissingMethodException(handler);
         }
+
+        /// <summary>As the user edits a cell: BeginEdit, a text or a choice in the editing control, EndEdit.</summary>
+        public static void Edit(DataGridView grid, DataGridViewCell cell, string text)
+        {
+            grid.CurrentCell = cell;
+            if (!grid.BeginEdit(true)) throw new InvalidOperationException("The cell does not enter edit mode: " + cell.OwningColumn.Name);
+            if (grid.EditingControl is ComboBox combo)
+                combo.SelectedIndex = combo.FindStringExact(text);
+            else
+                grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
     }
 
     /// <summary>
