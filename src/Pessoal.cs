@@ -68,8 +68,6 @@ namespace ObneTix
         public int Provincia { get; set; }
         public int Distrito { get; set; }
 
-        public Pessoal() { }
-
         public Pessoal(System_Users hUser) : base(hUser) { }
 
         const string SelectSql =

@@ -13,8 +13,6 @@ namespace ObneTix
         public string Banco { get; set; }
         public string Conta { get; set; }
 
-        public PessoalBanco() { }
-
         public PessoalBanco(System_Users hUser) : base(hUser) { }
 
         const string SelectSql = "SELECT BancoID, Pers_ID, Banco, Conta FROM pessoal_banco ";

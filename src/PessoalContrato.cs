@@ -61,8 +61,6 @@ namespace ObneTix
         public bool Activo { get; set; }
         public string Comentario { get; set; }
 
-        public PessoalContrato() { }
-
         public PessoalContrato(System_Users hUser) : base(hUser) { }
 
         const string SelectSql =
@@ -324,16 +322,6 @@ namespace ObneTix
                 OnNotify(EventArgs.Empty, ex.Message);
                 return false;
             }
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is PessoalContrato c && c.ContratoID == ContratoID;
-        }
-
-        public override int GetHashCode()
-        {
-            return ContratoID;
         }
     }
 }

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using CliBase;
-using MySql.Data.MySqlClient;
 
 namespace ObneTix
 {
@@ -12,16 +10,9 @@ namespace ObneTix
         HE100p = 1
     }
 
-    /// <summary>An employee's overtime on a date: hours and amount (table pessoal_horas_extra).</summary>
+    /// <summary>The totals of an employee's overtime (table pessoal_horas_extra: hours and amount by date).</summary>
     public class PessoalHorasExtra : PayrollData
     {
-        public int HoraID { get; set; }
-        public int PersID { get; set; }
-        public DateTime Data { get; set; }
-        public TipoHorasExtra Tipo { get; set; }
-        public double Horas { get; set; }
-        public double Valor { get; set; }
-
         public PessoalHorasExtra(System_Users hUser) : base(hUser) { }
 
         double MonthAmount(int persID, int month, int year, TipoHorasExtra tipo, ref string mesSal)
@@ -49,26 +40,6 @@ namespace ObneTix
             const string range = " FROM pessoal_horas_extra WHERE Pers_ID=@id AND Tipo=@tipo AND Data BETWEEN @s AND @e";
             horas = Total("SELECT SUM(Horas)" + range, "@id", persID, "@tipo", (int)tipo, "@s", s.Date, "@e", e.Date);
             return Total("SELECT SUM(Valor)" + range, "@id", persID, "@tipo", (int)tipo, "@s", s.Date, "@e", e.Date);
-        }
-
-        public bool Insert(int persID, DateTime data, TipoHorasExtra tipo, double horas, double valor)
-        {
-            return Execute("INSERT INTO pessoal_horas_extra (Pers_ID, Data, Tipo, Horas, Valor, Operador) VALUES (@id, @data, @tipo, @horas, @valor, @op)",
-                "@id", persID, "@data", data.Date, "@tipo", (int)tipo, "@horas", horas, "@valor", valor, "@op", UserName());
-        }
-
-        public List<PessoalHorasExtra> Lista(int persID)
-        {
-            return Query("SELECT HoraID, Pers_ID, Data, Tipo, Horas, Valor FROM pessoal_horas_extra WHERE Pers_ID=@id ORDER BY Data",
-                rs => new PessoalHorasExtra(cUser)
-                {
-                    HoraID = rs.GetInt32(0),
-                    PersID = rs.GetInt32(1),
-                    Data = rs.GetDateTime(2),
-                    Tipo = (TipoHorasExtra)rs.GetInt32(3),
-                    Horas = rs.GetDouble(4),
-                    Valor = rs.GetDouble(5)
-                }, "@id", persID);
         }
     }
 }

@@ -11,8 +11,6 @@ namespace CGTabelas
         public int AreaID { get; set; }
         public string Area { get; set; }
 
-        public AreaFiscal() { }
-
         public AreaFiscal(System_Users hUser) : base(hUser) { }
 
         AreaFiscal Read(MySqlDataReader rs)

@@ -11,8 +11,6 @@ namespace CGTabelas
         public int AreaID { get; set; }
         public string Localidade { get; set; }
 
-        public AreaINSS() { }
-
         public AreaINSS(System_Users hUser) : base(hUser) { }
 
         AreaINSS Read(MySqlDataReader rs)

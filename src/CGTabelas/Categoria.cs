@@ -11,8 +11,6 @@ namespace CGTabelas
         public int CategoriaID { get; set; }
         public string sCategoria { get; set; }
 
-        public Categoria() { }
-
         public Categoria(System_Users hUser) : base(hUser) { }
 
         Categoria Read(MySqlDataReader rs)

@@ -11,8 +11,6 @@ namespace CGTabelas
         public int CidadeID { get; set; }
         public string sCidade { get; set; }
 
-        public CidadeMorada() { }
-
         public CidadeMorada(System_Users hUser) : base(hUser) { }
 
         CidadeMorada Read(MySqlDataReader rs)
@@ -32,35 +30,6 @@ namespace CGTabelas
                 OnNotify(EventArgs.Empty, ex.Message);
                 return new List<CidadeMorada>();
             }
-        }
-
-        public CidadeMorada Retrieve(int id)
-        {
-            try
-            {
-                var list = Db.Query(this, "SELECT CidadeID, Cidade FROM cidade WHERE CidadeID = @p0", Read, id);
-                return list.Count > 0 ? list[0] : null;
-            }
-            catch (Exception ex)
-            {
-                OnNotify(EventArgs.Empty, ex.Message);
-                return null;
-            }
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is CidadeMorada o && o.CidadeID == CidadeID;
-        }
-
-        public override int GetHashCode()
-        {
-            return CidadeID;
-        }
-
-        public override string ToString()
-        {
-            return sCidade;
         }
     }
 }

@@ -11,8 +11,6 @@ namespace CGTabelas
         public int DeptID { get; set; }
         public string Departament { get; set; }
 
-        public Departamento() { }
-
         public Departamento(System_Users hUser) : base(hUser) { }
 
         Departamento Read(MySqlDataReader rs)

@@ -11,8 +11,6 @@ namespace CGTabelas
         public int DistritoID { get; set; }
         public string sDistrito { get; set; }
 
-        public Distrito() { }
-
         public Distrito(System_Users hUser) : base(hUser) { }
 
         Distrito Read(MySqlDataReader rs)
@@ -32,35 +30,6 @@ namespace CGTabelas
                 OnNotify(EventArgs.Empty, ex.Message);
                 return new List<Distrito>();
             }
-        }
-
-        public Distrito Retrieve(int id)
-        {
-            try
-            {
-                var list = Db.Query(this, "SELECT DistritoID, Distrito FROM distrito WHERE DistritoID = @p0", Read, id);
-                return list.Count > 0 ? list[0] : null;
-            }
-            catch (Exception ex)
-            {
-                OnNotify(EventArgs.Empty, ex.Message);
-                return null;
-            }
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is Distrito o && o.DistritoID == DistritoID;
-        }
-
-        public override int GetHashCode()
-        {
-            return DistritoID;
-        }
-
-        public override string ToString()
-        {
-            return sDistrito;
         }
     }
 }

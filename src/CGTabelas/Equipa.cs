@@ -11,8 +11,6 @@ namespace CGTabelas
         public int EquipaID { get; set; }
         public string sEquipa { get; set; }
 
-        public Equipa() { }
-
         public Equipa(System_Users hUser) : base(hUser) { }
 
         Equipa Read(MySqlDataReader rs)

@@ -11,8 +11,6 @@ namespace CGTabelas
         public int Id { get; set; }
         public string Descricao { get; set; }
 
-        public Evaluation() { }
-
         public Evaluation(System_Users hUser) : base(hUser) { }
 
         Evaluation Read(MySqlDataReader rs)
@@ -30,20 +28,6 @@ namespace CGTabelas
             {
                 OnNotify(EventArgs.Empty, ex.Message);
                 return new List<Evaluation>();
-            }
-        }
-
-        public Evaluation Retrieve(int id)
-        {
-            try
-            {
-                var list = Db.Query(this, "SELECT Id, Descricao FROM evaluation WHERE Id = @p0", Read, id);
-                return list.Count > 0 ? list[0] : null;
-            }
-            catch (Exception ex)
-            {
-                OnNotify(EventArgs.Empty, ex.Message);
-                return null;
             }
         }
 
@@ -76,16 +60,6 @@ namespace CGTabelas
                 OnNotify(EventArgs.Empty, ex.Message);
                 return false;
             }
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is Evaluation o && o.Id == Id;
-        }
-
-        public override int GetHashCode()
-        {
-            return Id;
         }
 
         public override string ToString()

@@ -20,8 +20,6 @@ namespace CGTabelas
         public string Measurement { get; set; }
         public DateTime Deadline { get; set; }
 
-        public EvaluationSubKey() { }
-
         public EvaluationSubKey(System_Users hUser) : base(hUser) { }
 
         const string SelectSql = "SELECT Id, subId, code, critical_success_factor, objective, action, Activo, weight, comments, " +
@@ -124,16 +122,6 @@ namespace CGTabelas
                 OnNotify(EventArgs.Empty, ex.Message);
                 return false;
             }
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is EvaluationSubKey o && o.Id == Id;
-        }
-
-        public override int GetHashCode()
-        {
-            return Id;
         }
 
         public override string ToString()

@@ -11,8 +11,6 @@ namespace CGTabelas
         public int funcaoID { get; set; }
         public string sfuncao { get; set; }
 
-        public Funcao() { }
-
         public Funcao(System_Users hUser) : base(hUser) { }
 
         Funcao Read(MySqlDataReader rs)

@@ -11,8 +11,6 @@ namespace CGTabelas
         public int NivelID { get; set; }
         public string sNivel { get; set; }
 
-        public Nivel() { }
-
         public Nivel(System_Users hUser) : base(hUser) { }
 
         Nivel Read(MySqlDataReader rs)

@@ -11,8 +11,6 @@ namespace CGTabelas
         public int PaisID { get; set; }
         public string sPais { get; set; }
 
-        public PaisNascimento() { }
-
         public PaisNascimento(System_Users hUser) : base(hUser) { }
 
         PaisNascimento Read(MySqlDataReader rs)
@@ -32,35 +30,6 @@ namespace CGTabelas
                 OnNotify(EventArgs.Empty, ex.Message);
                 return new List<PaisNascimento>();
             }
-        }
-
-        public PaisNascimento Retrieve(int id)
-        {
-            try
-            {
-                var list = Db.Query(this, "SELECT PaisID, Pais FROM paises WHERE PaisID = @p0", Read, id);
-                return list.Count > 0 ? list[0] : null;
-            }
-            catch (Exception ex)
-            {
-                OnNotify(EventArgs.Empty, ex.Message);
-                return null;
-            }
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is PaisNascimento o && o.PaisID == PaisID;
-        }
-
-        public override int GetHashCode()
-        {
-            return PaisID;
-        }
-
-        public override string ToString()
-        {
-            return sPais;
         }
     }
 }

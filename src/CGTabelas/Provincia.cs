@@ -11,8 +11,6 @@ namespace CGTabelas
         public int ProvinciaID { get; set; }
         public string sProvincia { get; set; }
 
-        public Provincia() { }
-
         public Provincia(System_Users hUser) : base(hUser) { }
 
         Provincia Read(MySqlDataReader rs)
@@ -32,35 +30,6 @@ namespace CGTabelas
                 OnNotify(EventArgs.Empty, ex.Message);
                 return new List<Provincia>();
             }
-        }
-
-        public Provincia Retrieve(int id)
-        {
-            try
-            {
-                var list = Db.Query(this, "SELECT ProvinciaID, Provincia FROM provincia WHERE ProvinciaID = @p0", Read, id);
-                return list.Count > 0 ? list[0] : null;
-            }
-            catch (Exception ex)
-            {
-                OnNotify(EventArgs.Empty, ex.Message);
-                return null;
-            }
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is Provincia o && o.ProvinciaID == ProvinciaID;
-        }
-
-        public override int GetHashCode()
-        {
-            return ProvinciaID;
-        }
-
-        public override string ToString()
-        {
-            return sProvincia;
         }
     }
 }

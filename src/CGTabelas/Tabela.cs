@@ -8,8 +8,6 @@ namespace CGTabelas
     /// <summary>The generic table access of frmTabela: the SQL comes from the window.</summary>
     public class Tabela : CliBaseNET
     {
-        public Tabela() { }
-
         public Tabela(System_Users hUser) : base(hUser) { }
 
         /// <summary>

@@ -11,8 +11,6 @@ namespace CGTabelas
         public int TipoID { get; set; }
         public string Tipo { get; set; }
 
-        public TipoBonus() { }
-
         public TipoBonus(System_Users hUser) : base(hUser) { }
 
         TipoBonus Read(MySqlDataReader rs)
@@ -32,30 +30,6 @@ namespace CGTabelas
                 OnNotify(EventArgs.Empty, ex.Message);
                 return new List<TipoBonus>();
             }
-        }
-
-        public TipoBonus Retrieve(int id)
-        {
-            try
-            {
-                var list = Db.Query(this, "SELECT TipoID, Tipo FROM tipo_bonus WHERE TipoID = @p0", Read, id);
-                return list.Count > 0 ? list[0] : null;
-            }
-            catch (Exception ex)
-            {
-                OnNotify(EventArgs.Empty, ex.Message);
-                return null;
-            }
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is TipoBonus o && o.TipoID == TipoID;
-        }
-
-        public override int GetHashCode()
-        {
-            return TipoID;
         }
 
         public override string ToString()

@@ -53,7 +53,7 @@ namespace ObneTix.Tests
             new PessoalBonus(user).Insert(1, 1, new DateTime(2024, 3, 5), 1000, true, true, false, true);
             new PessoalDesconto(user).Insert(1, new DateTime(2024, 3, 5), "Adiantamento", 500, false, false, false, 0);
             new PessoalDesconto(user).Insert(1, new DateTime(2024, 3, 6), "Sindicato", 200, false, false, false, 1);
-            new PessoalHorasExtra(user).Insert(1, new DateTime(2024, 3, 15), TipoHorasExtra.HE50p, 4, 1000);
+            TestDb.Execute("INSERT INTO pessoal_horas_extra (Pers_ID, Data, Tipo, Horas, Valor, Operador) VALUES (1, '2024-03-15', 0, 4, 1000, 'admin')");
             new ControleFerias(user).Insert(1, 1, new DateTime(2024, 3, 20), new DateTime(2024, 3, 22), 3, 1500, "MZN");
             Pessoal ana = new Pessoal(user).Retrieve(1), bruno = new Pessoal(user).Retrieve(2), carla = new Pessoal(user).Retrieve(3);
 
