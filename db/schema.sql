@@ -222,7 +222,7 @@ CREATE TABLE pessoal_bonus (
   KEY (Pers_ID, Data)
 );
 
--- The bonuses of a salary batch, stored under the batch's end date; ValorPago after absence.
+-- The bonuses of a salary batch, stored under the batch's end date.
 DROP TABLE IF EXISTS talaobonus;
 CREATE TABLE talaobonus (
   ID INT AUTO_INCREMENT PRIMARY KEY,
@@ -232,7 +232,6 @@ CREATE TABLE talaobonus (
   BonusID INT NOT NULL,
   TipoID INT NOT NULL,
   Valor DOUBLE NOT NULL,
-  ValorPago DOUBLE NOT NULL,
   SujINSS TINYINT(1) NOT NULL,
   SujIRPS TINYINT(1) NOT NULL,
   ComTaxa TINYINT(1) NOT NULL,

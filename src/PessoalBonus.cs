@@ -30,16 +30,16 @@ namespace ObneTix
 
         /// <summary>
         /// Stores the bonuses of date's month for the batch under date, replacing what was stored
-        /// before for that employee and date. ValorPago is the amount after absence.
+        /// before for that employee and date. faltas and dias are not used: the totals below
+        /// apply the absence.
         /// </summary>
         public bool StoreBonus(string batchNo, int persID, DateTime date, int faltas, int dias)
         {
             Execute("DELETE FROM talaobonus WHERE Pers_ID=@id AND Data=@date", "@id", persID, "@date", date.Date);
-            return Execute("INSERT INTO talaobonus (batchNo, Pers_ID, Data, BonusID, TipoID, Valor, ValorPago, SujINSS, SujIRPS, ComTaxa, RelFalta) "
-                + "SELECT @batch, Pers_ID, @date, BonusID, TipoID, Valor, "
-                + "IF(RelFalta=1 AND @faltas>0, Valor*GREATEST(@dias,0)/(GREATEST(@dias,0)+@faltas), Valor), SujINSS, SujIRPS, ComTaxa, RelFalta "
+            return Execute("INSERT INTO talaobonus (batchNo, Pers_ID, Data, BonusID, TipoID, Valor, SujINSS, SujIRPS, ComTaxa, RelFalta) "
+                + "SELECT @batch, Pers_ID, @date, BonusID, TipoID, Valor, SujINSS, SujIRPS, ComTaxa, RelFalta "
                 + "FROM pessoal_bonus WHERE Pers_ID=@id AND MONTH(Data)=@m AND YEAR(Data)=@y",
-                "@batch", batchNo ?? "", "@id", persID, "@date", date.Date, "@faltas", faltas, "@dias", dias, "@m", date.Month, "@y", date.Year);
+                "@batch", batchNo ?? "", "@id", persID, "@date", date.Date, "@m", date.Month, "@y", date.Year);
         }
 
         double Stored(string where, int persID, DateTime date)
