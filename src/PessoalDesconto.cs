@@ -35,10 +35,10 @@ namespace ObneTix
                 "@batch", batchNo ?? "", "@id", persID, "@m", date.Month, "@y", date.Year);
         }
 
-        double Stored(string what, string where, int persID, DateTime date)
+        double Stored(string what, string where, int persID, DateTime date, int deduct = 0)
         {
             return Total("SELECT " + what + " FROM talaodesconto WHERE Pers_ID=@id AND Mes=@m AND Ano=@y" + where,
-                "@id", persID, "@m", date.Month, "@y", date.Year);
+                "@id", persID, "@m", date.Month, "@y", date.Year, "@deduct", deduct);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace ObneTix
         public double TotalDesconto(int persID, DateTime date, ref int[] index)
         {
             for (int slot = 1; slot <= 4; slot++)
-                index[slot - 1] = Stored("COUNT(*)", " AND Deduct=" + slot, persID, date) > 0 ? slot : 0;
+                index[slot - 1] = Stored("COUNT(*)", " AND Deduct=@deduct", persID, date, slot) > 0 ? slot : 0;
             return Stored("SUM(Valor)", " AND Deduct=0", persID, date);
         }
 
@@ -56,7 +56,7 @@ namespace ObneTix
         public double F_Deduct(int persID, DateTime date, int index)
         {
             if (index < 1 || index > 4) return 0;
-            return Stored("SUM(Valor)", " AND Deduct=" + index, persID, date);
+            return Stored("SUM(Valor)", " AND Deduct=@deduct", persID, date, index);
         }
 
         /// <summary>The stored FPT discounts in local currency.</summary>
