@@ -69,9 +69,6 @@ case "${1:-}" in
     start)
         install; database; display
         build src/ObneTix.csproj
-        if [ ! -f "src/bin/$CONF/net48/ObneTix.exe" ]; then
-            echo "ObneTix.exe is not built yet: Program.cs is not in the build." >&2; exit 1
-        fi
         MONO_IOMAP=all exec mono "src/bin/$CONF/net48/ObneTix.exe"
         ;;
     *)
