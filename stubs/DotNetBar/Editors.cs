@@ -16,10 +16,58 @@ namespace DevComponents.Editors
     }
 
     /// <summary>
+    /// A NumericUpDown whose text stays empty until a value is set in code or typed; a value set
+    /// in code replaces any typed text. Mono's NumericUpDown leaves its "text changed in code" flag
+    /// set when the new text equals the old one, and then takes the user's next keystroke for a
+    /// change in code, so that the typed number never reaches Value: the flag is cleared here
+    /// after every update of the text.
+    /// </summary>
+    public abstract class NumericInput : NumericUpDown
+    {
+        private bool empty;
+
+        protected NumericInput()
+        {
+            empty = true;
+            UserEdit = false;
+            UpdateEditText();
+        }
+
+        protected void SetValue(decimal value)
+        {
+            empty = false;
+            UserEdit = false;
+            base.Value = value;
+            UpdateEditText();
+        }
+
+        protected override void UpdateEditText()
+        {
+            if (empty)
+            {
+                ChangingText = true;
+                Text = "";
+            }
+            else
+            {
+                base.UpdateEditText();
+            }
+            ChangingText = false;
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (UserEdit)
+                empty = false;
+            base.OnTextChanged(e);
+        }
+    }
+
+    /// <summary>
     /// A NumericUpDown whose Value is a double shown with two decimals. Without MinValue and
     /// MaxValue it takes any value from -1e15 to 1e15; a value set outside the range is clamped.
     /// </summary>
-    public class DoubleInput : NumericUpDown
+    public class DoubleInput : NumericInput
     {
         private const decimal Limit = 1000000000000000m;
 
@@ -57,7 +105,7 @@ namespace DevComponents.Editors
         public new double Value
         {
             get { return (double)base.Value; }
-            set { base.Value = ToDecimal(value, Minimum, Maximum); }
+            set { SetValue(ToDecimal(value, Minimum, Maximum)); }
         }
 
         private static decimal ToDecimal(double value, decimal min, decimal max)
@@ -73,7 +121,7 @@ namespace DevComponents.Editors
     }
 
     /// <summary>A NumericUpDown whose Value is an int; a value set outside MinValue..MaxValue is clamped.</summary>
-    public class IntegerInput : NumericUpDown
+    public class IntegerInput : NumericInput
     {
         public IntegerInput()
         {
@@ -100,7 +148,7 @@ namespace DevComponents.Editors
         public new int Value
         {
             get { return (int)Math.Round(base.Value); }
-            set { base.Value = Math.Min(Math.Max(value, Minimum), Maximum); }
+            set { SetValue(Math.Min(Math.Max(value, Minimum), Maximum)); }
         }
     }
 }

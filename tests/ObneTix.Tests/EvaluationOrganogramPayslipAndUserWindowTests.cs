@@ -114,8 +114,8 @@ namespace ObneTix.Tests
                 Assert.Equal(0, grid.Rows.Count);
 
                 Run(frm, "btnNovo_Click");
-                Field<DoubleInput>(frm, "txtNotasApprisee").Value = 7;
-                Field<DoubleInput>(frm, "txtFinalScore").Value = 7.5;
+                Type(Field<DoubleInput>(frm, "txtNotasApprisee"), "7");
+                Type(Field<DoubleInput>(frm, "txtFinalScore"), "7.5");
                 Field<TextBox>(frm, "txtCommentsAppraisor").Text = "Bom ano";
                 Run(frm, "btnSave_Click");
                 Assert.Contains("KPI inserido com sucesso", boxes.Texts.Last());

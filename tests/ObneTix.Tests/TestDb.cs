@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -70,6 +71,9 @@ namespace ObneTix.Tests
                 if (t.GetMethod(handler, Private) is MethodInfo m) { m.Invoke(o, args.Length > 0 ? args : new object[] { o, EventArgs.Empty }); return; }
             throw new MissingMethodException(handler);
         }
+
+        /// <summary>As the user types into a numeric box: its edit box's text, with no Enter.</summary>
+        public static void Type(UpDownBase box, string text) => box.Controls.OfType<TextBox>().Single().Text = text;
 
         /// <summary>As the user edits a cell: BeginEdit, a text or a choice in the editing control, EndEdit.</summary>
         public static void Edit(DataGridView grid, DataGridViewCell cell, string text)
