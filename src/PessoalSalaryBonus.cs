@@ -8,21 +8,24 @@ namespace ObneTix
     /// <summary>
     /// An employee's standing bonuses: up to four bonus types (TipoBonus ids) with their amounts,
     /// and their currency (table pessoal_salary_bonus). Salario is the active contract's salary.
-    /// IsDirty marks a row changed in the window; Update writes only those.
+    /// IsDirty marks a row changed in the window, whether by the window's handlers or by a bonus
+    /// type or amount typed into the grid (their setters set it); Update writes only those.
     /// </summary>
     public class PessoalSalaryBonus : PayrollData
     {
         public int PersID { get; set; }
         public string Nome { get; set; }
         public double Salario { get; set; }
-        public int? TipoBonus { get; set; }
-        public double ValorBonus { get; set; }
-        public int? TipoBonus_1 { get; set; }
-        public double ValorBonus_1 { get; set; }
-        public int? TipoBonus_2 { get; set; }
-        public double ValorBonus_2 { get; set; }
-        public int? TipoBonus_3 { get; set; }
-        public double ValorBonus_3 { get; set; }
+        private int? tipoBonus, tipoBonus1, tipoBonus2, tipoBonus3;
+        private double valorBonus, valorBonus1, valorBonus2, valorBonus3;
+        public int? TipoBonus { get { return tipoBonus; } set { tipoBonus = value; IsDirty = true; } }
+        public double ValorBonus { get { return valorBonus; } set { valorBonus = value; IsDirty = true; } }
+        public int? TipoBonus_1 { get { return tipoBonus1; } set { tipoBonus1 = value; IsDirty = true; } }
+        public double ValorBonus_1 { get { return valorBonus1; } set { valorBonus1 = value; IsDirty = true; } }
+        public int? TipoBonus_2 { get { return tipoBonus2; } set { tipoBonus2 = value; IsDirty = true; } }
+        public double ValorBonus_2 { get { return valorBonus2; } set { valorBonus2 = value; IsDirty = true; } }
+        public int? TipoBonus_3 { get { return tipoBonus3; } set { tipoBonus3 = value; IsDirty = true; } }
+        public double ValorBonus_3 { get { return valorBonus3; } set { valorBonus3 = value; IsDirty = true; } }
         public moeda Moeda { get; set; }
         public bool IsDirty { get; set; }
 
@@ -52,7 +55,8 @@ namespace ObneTix
                     ValorBonus_2 = D(8),
                     TipoBonus_3 = I(9),
                     ValorBonus_3 = D(10),
-                    Moeda = rs.IsDBNull(11) ? null : new moeda(cUser) { MoedaID = rs.GetInt32(11), Codigo = rs.GetString(12), Descricao = rs.GetString(13) }
+                    Moeda = rs.IsDBNull(11) ? null : new moeda(cUser) { MoedaID = rs.GetInt32(11), Codigo = rs.GetString(12), Descricao = rs.GetString(13) },
+                    IsDirty = false
                 };
             }, "@id", persID);
         }

@@ -152,7 +152,7 @@ namespace ObneTix.Tests
         }
 
         [Fact]
-        public void SalaryBonusAmountsTypedInTheGridAreSavedWithTheChosenType()
+        public void SalaryBonusTypesAndAmountsTypedInTheGridAreSaved()
         {
             var bruno = NewEmployee("B002", "Bruno");
             using (var boxes = new MessageBoxes())
@@ -160,14 +160,13 @@ namespace ObneTix.Tests
             {
                 frm.Show();
                 var grid = Field<DataGridView>(frm, "dgvSubsidio");
-                foreach (var (p, amount) in new[] { (ana, "750"), (bruno, "900") })
-                    Edit(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["PersID"].Value == p.PersID).Cells["ValorBonus"], amount);
-                var types = Field<ComboBox>(frm, "cboBonus");
-                types.SelectedIndex = types.FindStringExact("Transporte");
-                Run(frm, "cboBonus_SelectionChangeCommitted");
+                DataGridViewRow Row(Pessoal p) => grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["PersID"].Value == p.PersID);
+                Edit(grid, Row(ana).Cells["ValorBonus"], "750");
+                Edit(grid, Row(bruno).Cells["ValorBonus"], "900");
+                Edit(grid, Row(bruno).Cells[grid.Columns.OfType<DataGridViewComboBoxColumn>().Single(c => c.DataPropertyName == "TipoBonus").Index], "Transporte");
                 Run(frm, "btnSave_Click");
                 Assert.Contains("Operação bem sucedida", boxes.Texts.Last());
-                Assert.Equal($"{ana.PersID}:1:750,{bruno.PersID}:1:900", Scalar("SELECT GROUP_CONCAT(Pers_ID, ':', TipoBonus, ':', ValorBonus ORDER BY Pers_ID) FROM pessoal_salary_bonus"));
+                Assert.Equal($"{ana.PersID}:-:750,{bruno.PersID}:1:900", Scalar("SELECT GROUP_CONCAT(Pers_ID, ':', IFNULL(TipoBonus, '-'), ':', ValorBonus ORDER BY Pers_ID) FROM pessoal_salary_bonus"));
             }
         }
 
