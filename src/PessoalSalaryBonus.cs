@@ -56,7 +56,7 @@ namespace ObneTix
                     TipoBonus_3 = I(9),
                     ValorBonus_3 = D(10),
                     Moeda = rs.IsDBNull(11) ? null : new moeda(cUser) { MoedaID = rs.GetInt32(11), Codigo = rs.GetString(12), Descricao = rs.GetString(13) },
-                    IsDirty = false
+                    IsDirty = false // after the setters above, which mark the row
                 };
             }, "@id", persID);
         }
