@@ -5,6 +5,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -183,10 +185,21 @@ namespace DevComponents.DotNetBar.Controls
     /// a combo column's value rather than its DisplayMember: the display text is looked up here,
     /// and a combo cell commits its ValueMember value, not the text shown. A grid bound to a plain
     /// list gets read-only columns under Mono: a column of a settable property is made editable.
+    /// A column added with a DisplayIndex, or moved to one, takes that slot and the others keep
+    /// their order around it, as on .NET: Mono renumbers the columns at once, and may put it on
+    /// either side of the column that held the slot.
     /// </summary>
     public class DataGridViewX : DataGridView
     {
+        private readonly ColumnList columnList = new ColumnList();
         private bool rebuilding;
+        private bool placing;
+
+        public DataGridViewX()
+        {
+            // The list under the column collection notes the slots asked for before Mono renumbers.
+            typeof(BaseCollection).GetField("list", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(Columns, columnList);
+        }
 
         protected override void OnHandleCreated(EventArgs e)
         {
@@ -200,9 +213,7 @@ namespace DevComponents.DotNetBar.Controls
 
         private void Rebuild(Action rebind)
         {
-            var saved = new List<DataGridViewColumn>();
-            foreach (DataGridViewColumn c in Columns)
-                saved.Add(c);
+            List<DataGridViewColumn> saved = DisplayOrder(null);
             rebuilding = true;
             try
             {
@@ -212,19 +223,23 @@ namespace DevComponents.DotNetBar.Controls
             {
                 rebuilding = false;
             }
-            saved.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            var order = new List<DataGridViewColumn>();
             foreach (DataGridViewColumn old in saved)
             {
-                DataGridViewColumn c = Columns[old.Name];
-                if (c == null || c == old)
+                DataGridViewColumn c = Columns.Contains(old) ? old : Columns[old.Name];
+                if (c == null || order.Contains(c))
+                    continue;
+                order.Add(c);
+                if (c == old)
                     continue;
                 c.Visible = old.Visible;
                 c.HeaderText = old.HeaderText;
                 c.AutoSizeMode = old.AutoSizeMode;
                 c.Width = old.Width;
                 c.DefaultCellStyle = old.DefaultCellStyle;
-                c.DisplayIndex = Math.Min(old.DisplayIndex, Columns.Count - 1);
             }
+            order.AddRange(DisplayOrder(null).Except(order));
+            Place(order, null, -1);
             if (CurrentCell != null)
                 OnRowEnter(new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex));
         }
@@ -249,7 +264,45 @@ namespace DevComponents.DotNetBar.Controls
                 var template = (DataGridViewComboBoxCell)column.CellTemplate;
                 column.CellTemplate = new ComboBoxValueCell { DataSource = template.DataSource, DisplayMember = template.DisplayMember, ValueMember = template.ValueMember };
             }
+            Place(DisplayOrder(column), column, columnList.Asked(column));
             base.OnColumnAdded(e);
+        }
+
+        protected override void OnColumnDisplayIndexChanged(DataGridViewColumnEventArgs e)
+        {
+            if (!placing)
+                Place(DisplayOrder(e.Column), e.Column, columnList.Asked(e.Column));
+            base.OnColumnDisplayIndexChanged(e);
+        }
+
+        /// <summary>The columns other than the one given, in display order.</summary>
+        private List<DataGridViewColumn> DisplayOrder(DataGridViewColumn except)
+        {
+            return Columns.Cast<DataGridViewColumn>().Where(c => c != except).OrderBy(c => c.DisplayIndex).ThenBy(c => c.Index).ToList();
+        }
+
+        /// <summary>
+        /// Puts the column into the display order at the slot given (the end for -1) and shows the
+        /// columns in that order: from the first one out of place, each in turn is sent past the
+        /// last one, and Mono numbers them anew.
+        /// </summary>
+        private void Place(List<DataGridViewColumn> order, DataGridViewColumn column, int slot)
+        {
+            if (column != null)
+                order.Insert(slot < 0 ? order.Count : Math.Min(slot, order.Count), column);
+            int start = 0;
+            while (start < order.Count && order[start].DisplayIndex == start)
+                start++;
+            placing = true;
+            try
+            {
+                for (int i = start; i < order.Count; i++)
+                    order[i].DisplayIndex = order.Count;
+            }
+            finally
+            {
+                placing = false;
+            }
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
@@ -281,6 +334,24 @@ namespace DevComponents.DotNetBar.Controls
         private static object Member(object item, string member)
         {
             return TypeDescriptor.GetProperties(item)[member]?.GetValue(item);
+        }
+
+        /// <summary>The list under the column collection: notes each column's DisplayIndex before Mono renumbers them.</summary>
+        private class ColumnList : ArrayList
+        {
+            private Dictionary<DataGridViewColumn, int> asked = new Dictionary<DataGridViewColumn, int>();
+
+            public override Array ToArray(Type type)
+            {
+                asked = this.Cast<DataGridViewColumn>().ToDictionary(c => c, c => c.DisplayIndex);
+                return base.ToArray(type);
+            }
+
+            /// <summary>The DisplayIndex the column was given, before Mono renumbered the columns.</summary>
+            public int Asked(DataGridViewColumn column)
+            {
+                return asked.TryGetValue(column, out int slot) ? slot : column.DisplayIndex;
+            }
         }
 
         /// <summary>A combo cell that commits the ValueMember of the item whose text was chosen.</summary>

@@ -161,6 +161,9 @@ namespace ObneTix.Tests
                 frm.Show();
                 var grid = Field<DataGridView>(frm, "dgvSubsidio");
                 DataGridViewRow Row(Pessoal p) => grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["PersID"].Value == p.PersID);
+                var shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+                foreach (string n in new[] { "", "_1", "_2", "_3" })
+                    Assert.Equal("TipoBonus" + n, shown[shown.IndexOf(grid.Columns["ValorBonus" + n]) - 1].DataPropertyName);
                 Edit(grid, Row(ana).Cells["ValorBonus"], "750");
                 Edit(grid, Row(bruno).Cells["ValorBonus"], "900");
                 Edit(grid, Row(bruno).Cells[grid.Columns.OfType<DataGridViewComboBoxColumn>().Single(c => c.DataPropertyName == "TipoBonus").Index], "Transporte");
