@@ -24,7 +24,7 @@ namespace ObneTix
                 if (String.IsNullOrEmpty(uName))
                     return;
 
-                using (CliBase.System_Users fUser = new CliBase.System_Users().Retrieve(uName))
+                CliBase.System_Users fUser = new CliBase.System_Users().Retrieve(uName);
                 {
                     if (fUser != null)
                     {
@@ -291,7 +291,7 @@ namespace ObneTix
             // example, 2 days and 3 hours become 2.3. The casts to int below truncate it back to
             // whole days (2). A month with 0 days and some hours gives 0.3, which still counts as
             // fFaltas > 0.
-            fFaltas = System.Convert.ToDouble(fFaltas.ToString() + "." + HorasFalta.ToString());
+            fFaltas = System.Convert.ToDouble(fFaltas.ToString() + "." + HorasFalta.ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
             fFerias = pers.ValorFerias(fID, month, year, strMoeda);
             
@@ -340,7 +340,7 @@ namespace ObneTix
             // to INSS. Only the worker share (fSS_T) is deducted from pay.
             if (pReceber_INSS)
             {
-                fSS_T = Salario.Seguranca_Social_T(fBruto_TotalII, dataNasc, (fSexo == 2));
+                fSS_T = Salario.Seguranca_Social_T(fBruto_TotalII, dataNasc, (fSexo == 1));
                 fSS_E = Salario.Seguranca_Social_E(fBruto_TotalII);
             }
             else
@@ -442,13 +442,13 @@ namespace ObneTix
             else
                 NetoTransf = NetoPagar;
 
-            string strSql = "INSERT INTO TalaoVencMZM (batchNo, Pers_ID, Nome, EstadoCivil, Codigo, Funcoes, Bruto, Salary13, Moeda, Cambio, Mes, Ano, Categoria, Nivel, Sector, NoFaltas, Presencas, HorasTrab, Horas_A, Horas_B, HorasExtra, Ferias, Premios, BonusSujINSS, Faltas, Subsidios, FPT, Descontos, IRPS, INSS, INSS4, Liquido,LiquidoRnd, TipoPagamento, DataTrans, NoCheque, Banco, Conta, Responsavel, Data, Tbl_IRPS, Indx_IRPS,Quadro,AreaINSS,Equipa,Orcamento,AreaFiscal, Departamento,ChefeEquipa, Deduct1, Deduct2, Deduct3, Deduct4,Deduct5,BonusSujIRPS,DeductSujINSS,DeductSujIRPS,SalSujINSS,SalSujIRPS) VALUES (@batchNo," + fID + ",@Nome,@EstadoCivil,@Codigo,@Funcoes," + MAJNUM(BasicoPago) + "," + MAJNUM(fSalario13) + ",@Moeda," + MAJNUM(fCambio) + "," + month + "," + year + ",@Categoria,@Nivel,@Sector," + fFaltas + "," + NoFaltas + "," + 0 + "," + MAJNUM(fHorAno1) + "," + MAJNUM(fHorAno2) + "," + MAJNUM(fOverTime) + "," + MAJNUM(fFerias) + "," + MAJNUM(fBonusFalta) + "," + MAJNUM(fBonus_SS) + "," + MAJNUM(fFaltaValor) + "," + MAJNUM(fTaxas) + "," + MAJNUM(fFptATM) + "," + MAJNUM(fDesconto) + ",";
+            string strSql = "INSERT INTO TalaoVencMZM (batchNo, Pers_ID, Nome, EstadoCivil, Codigo, Funcoes, Bruto, Salary13, Moeda, Cambio, Mes, Ano, Categoria, Nivel, Sector, NoFaltas, Presencas, HorasTrab, Horas_A, Horas_B, HorasExtra, Ferias, Premios, BonusSujINSS, Faltas, Subsidios, FPT, Descontos, IRPS, INSS, INSS4, Liquido,LiquidoRnd, TipoPagamento, DataTrans, NoCheque, Banco, Conta, Responsavel, Data, Tbl_IRPS, Indx_IRPS,Quadro,AreaINSS,Equipa,Orcamento,AreaFiscal, Departamento,ChefeEquipa, Deduct1, Deduct2, Deduct3, Deduct4,Deduct5,BonusSujIRPS,DeductSujINSS,DeductSujIRPS,SalSujINSS,SalSujIRPS) VALUES (@batchNo," + fID + ",@Nome,@EstadoCivil,@Codigo,@Funcoes," + MAJNUM(BasicoPago) + "," + MAJNUM(fSalario13) + ",@Moeda," + MAJNUM(fCambio) + "," + month + "," + year + ",@Categoria,@Nivel,@Sector," + MAJNUM(fFaltas) + "," + NoFaltas + "," + 0 + "," + MAJNUM(fHorAno1) + "," + MAJNUM(fHorAno2) + "," + MAJNUM(fOverTime) + "," + MAJNUM(fFerias) + "," + MAJNUM(fBonusFalta) + "," + MAJNUM(fBonus_SS) + "," + MAJNUM(fFaltaValor) + "," + MAJNUM(fTaxas) + "," + MAJNUM(fFptATM) + "," + MAJNUM(fDesconto) + ",";
 
             strSql = strSql + (pReceber_IRPS ? MAJNUM(fIRPS) : "0") + "," + (pReceber_INSS ? MAJNUM(fSS_T) : "0") + "," + (pReceber_INSS ? MAJNUM(fSS_E) : "0") + "," + MAJNUM(NetoPagar) + "," + MAJNUM(NetoTransf) + ",@TipoPagamento,'" + DateTime.Now.ToString("yyyy-MM-dd") + "',@NoCheque,@Banco,@Conta,@Responsavel,'" + salDate.ToString("yyyy-MM-dd") + "',";
 
             strSql = strSql + MakeSQL(strTabIrt) + "," + MakeSQL(fIrtPerc) + "," + MakeSQL(strQuadro) + "," + MakeSQL(strAreaINSS) + "," + MakeSQL(strEquipa) + "," + MakeSQL(strOrc) + "," + MakeSQL(strAreaFiscal) + "," + MakeSQL(strDept) + "," + MakeSQL(strChefeEquipa) + ",";
 
-            strSql = strSql + MAJNUM(fDeduct1) + "," + MAJNUM(fDeduct2) + "," + MAJNUM(fDeduct3) + "," + MAJNUM(fDeduct4) + "," + MAJNUM(fDeduct5) + "," + fBonus_IRPS + "," + MAJNUM(fDesc_NOT_INSS) + "," + MAJNUM(fDesc_NOT_IRPS) + "," + MAJNUM(fBruto_TotalII) + "," + MAJNUM(fBruto_Total) + ");";
+            strSql = strSql + MAJNUM(fDeduct1) + "," + MAJNUM(fDeduct2) + "," + MAJNUM(fDeduct3) + "," + MAJNUM(fDeduct4) + "," + MAJNUM(fDeduct5) + "," + MAJNUM(fBonus_IRPS) + "," + MAJNUM(fDesc_NOT_INSS) + "," + MAJNUM(fDesc_NOT_IRPS) + "," + MAJNUM(fBruto_TotalII) + "," + MAJNUM(fBruto_Total) + ");";
 
             using (var conn = new MySqlConnection(dbm.ConnectionString("caresoft")))
             {

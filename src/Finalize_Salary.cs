@@ -25,7 +25,7 @@ namespace ObneTix
                 string IdUser = RegistryAccess.GetStringRegistryValue("CurUser", "");
                 if (!String.IsNullOrEmpty(IdUser))
                 {
-                    using (System_Users xUser = new System_Users().Retrieve(IdUser))
+                    System_Users xUser = new System_Users().Retrieve(IdUser);
                     {
                         if (xUser != null)
                         {
@@ -39,7 +39,7 @@ namespace ObneTix
         public bool Finalize(string batchNo, int mes, int ano)
         {
             // A null batchNo is sent as DBNull, and since "= NULL" is never true in SQL, the two
-            // deletes then remove no rows.
+            // deletes then remove no rows and no payslip is copied.
             object batchValue = (object)batchNo ?? DBNull.Value;
             // Any earlier copy of the batch is deleted first, so that closing the same batch again
             // replaces its rows rather than adding to them.
@@ -58,8 +58,8 @@ namespace ObneTix
                         if (cmd.ExecuteNonQuery() != 0) { };
                     }
 
-                    // The payslips are chosen by month and year, while the history insert below
-                    // chooses them by batch number. Salary13 is always written as 0.
+                    // The batch's payslips of the month and year are copied, as the history insert
+                    // below copies the batch's. Salary13 is always written as 0.
                     strSQL = "INSERT INTO talaovencfinal " +
                         " (talID, batchNo, Pers_ID, Nome, Codigo, Funcoes, Equipa, Departamento, EstadoCivil," +
                         "Quadro, ChefeEquipa," +
@@ -73,13 +73,14 @@ namespace ObneTix
                         "Ferias,Premios,BonusSujINSS,Faltas,Subsidios,FPT,Descontos,IRPS,Tbl_IRPS,Indx_IRPS,INSS,INSS4,Liquido,"+
                         "TipoPagamento,DataTrans,NoCheque,Banco,conta,Responsavel,Data,AreaFiscal,AreaINSS,Orcamento,Empresa,TS,"+
                         "Deduct1,Deduct2,Deduct3,Deduct4,Deduct5,DeductSujINSS,DeductSujIRPS,SalSujINSS,SalSujIRPS,LiquidoRnd "+
-                        " FROM talaovencmzm where mes=" + mes.ToString() + " and ano=" + ano.ToString();
+                        " FROM talaovencmzm where batchNo=@batchNo and mes=" + mes.ToString() + " and ano=" + ano.ToString();
 
                     using (MySqlCommand cmd = new MySqlCommand(strSQL, SQLConn, SQLTran))
                     {
-                        // No rows for the month and year means there is nothing to close, so the
-                        // earlier delete is rolled back and the final table keeps its previous
-                        // copy of the batch.
+                        cmd.Parameters.AddWithValue("@batchNo", batchValue);
+                        // No rows of the batch for the month and year means there is nothing to
+                        // close, so the earlier delete is rolled back and the final table keeps its
+                        // previous copy of the batch.
                         if (cmd.ExecuteNonQuery() == 0)
                         {
                             SQLTran.Rollback();

@@ -66,6 +66,7 @@ namespace ObneTix
 
             frmLogin frm = new frmLogin(db);
             frm.ShowDialog();
+            frm.Dispose();
         }
     }
 }

@@ -154,9 +154,8 @@ namespace ObneTix
             {
                 DataGridViewRow dr = dGVPessoal.Rows[e.RowIndex];
                 DataGridViewCell pc = dr.Cells[dGVPessoal.Columns["ContratoID"].Index];
-                // A null cell returns before touching catID, so catID and btnSelect keep whatever
-                // the previously entered row set.
-                if (pc.Value == null) return;
+                // A null cell clears catID and disables confirming, as an empty ID does below.
+                if (pc.Value == null) { catID = 0; btnSelect.Enabled = false; return; }
 
                 if (!String.IsNullOrEmpty(pc.Value.ToString()))
                 {

@@ -387,7 +387,7 @@ namespace ObneTix
             this.txtHoursPerMonth.FocusHighlightEnabled = true;
             this.txtHoursPerMonth.Increment = 1D;
             this.txtHoursPerMonth.Location = new System.Drawing.Point(364, 39);
-            this.txtHoursPerMonth.MaxValue = 31D;
+            this.txtHoursPerMonth.MaxValue = 744D;
             this.txtHoursPerMonth.MinValue = 1D;
             this.txtHoursPerMonth.Name = "txtHoursPerMonth";
             this.txtHoursPerMonth.Size = new System.Drawing.Size(54, 20);

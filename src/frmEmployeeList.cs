@@ -170,16 +170,16 @@ namespace ObneTix
                 // clicks.
                 DataGridViewRow rowsel = dGVPessoal.Rows[e.RowIndex];
                 DataGridViewCell cellItem = rowsel.Cells[dGVPessoal.Columns["PersID"].Index];
-                // An empty cell returns here and keeps the previous PersID, so Select may load the
-                // employee from the last row that had a value.
+                // An empty cell clears PersID, so Select loads no employee from an earlier row.
                 if (cellItem.Value == null)
-                    return;
+                { PersID = 0; btnSelect.Enabled = false; return; }
 
                 if (!string.IsNullOrEmpty(cellItem.Value.ToString()))
                 {
                     // A value that is not numeric makes Convert.ToInt32 throw. The catch below
                     // shows the message and leaves PersID unchanged.
                     PersID = Convert.ToInt32(cellItem.Value.ToString());
+                    btnSelect.Enabled = true;
                 }
                 else
                 {
@@ -204,9 +204,10 @@ namespace ObneTix
                     // Each keystroke runs a new query and rebinds the grid. The result is filtered
                     // only by this box, ignoring text in the other search boxes.
                     lista = pessoal.Lista(ListByParameter.Codigo, txtCodigo.Text);
-                    // The result-count caption set in GetList is not refreshed here, so it keeps
-                    // the count from the first load.
+                    // PersID is cleared first, so an empty result leaves no employee to select.
+                    PersID = 0;
                     dGVPessoal.DataSource = lista;
+                    grpResult.Text = cd.Translate("Resultado - @@Result - ") + lista.Count.ToString();
                 }
             }
             catch (Exception ex)
@@ -225,7 +226,9 @@ namespace ObneTix
                     // Like the code search, this filters by the tax number alone and replaces the
                     // whole result list.
                     lista = pessoal.Lista(ListByParameter.NUIT, txtNUIT.Text);
+                    PersID = 0;
                     dGVPessoal.DataSource = lista;
+                    grpResult.Text = cd.Translate("Resultado - @@Result - ") + lista.Count.ToString();
                 }                
             }
             catch (Exception ex)
@@ -244,7 +247,9 @@ namespace ObneTix
                     // This searches by the number typed in the INSS box, which the label presents
                     // as the social-security number.
                     lista = pessoal.Lista(ListByParameter.NINSS, txtINSS.Text);
+                    PersID = 0;
                     dGVPessoal.DataSource = lista;
+                    grpResult.Text = cd.Translate("Resultado - @@Result - ") + lista.Count.ToString();
                 }
             }
             catch (Exception ex)
@@ -263,7 +268,9 @@ namespace ObneTix
                     // Every character typed triggers a fresh query, so a long name runs one query
                     // per keystroke.
                     lista = pessoal.Lista(ListByParameter.Nome, txtNome.Text);
+                    PersID = 0;
                     dGVPessoal.DataSource = lista;
+                    grpResult.Text = cd.Translate("Resultado - @@Result - ") + lista.Count.ToString();
                 }
             }
             catch (Exception ex)

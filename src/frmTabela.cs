@@ -88,7 +88,7 @@ namespace ObneTix
             {
                 cd.ChangeCtrlStatus(this, cMode);
 
-                btnNovo.Enabled = cMode == xMode.mView ? true : false;
+                btnNovo.Enabled = cMode == xMode.mEdit ? false : true;
                 btnSave.Enabled = cMode == xMode.mView ? false : true;
                 btnClose.Text = cMode == xMode.mView ? "&Fechar" : "&Cancelar";
                 btnClose.Text = cMode == xMode.mView ? "&Fechar@@Close" : "&Cancelar@@Cancel";

@@ -73,10 +73,16 @@ namespace ObneTix.Tests
             using (var frm = NewContractFilled(boxes))
             {
                 Field<ComboBox>(frm, "cboPayment").SelectedIndex = 0;
+                Type(Field<DoubleInput>(frm, "txtHoursPerMonth"), "160");
                 Run(frm, "btnSave_Click");
                 Assert.Contains("Operação bem sucedida", boxes.Texts.Single());
-                Assert.Equal("30000 2024-12-31 S 1", Scalar("SELECT CONCAT_WS(' ', Salario, DtEndContrato, Activo, TipoPagamento) FROM pessoal_categorias WHERE Pers_ID=" + ana.PersID));
+                Assert.Equal("30000 2024-12-31 S 1 160", Scalar("SELECT CONCAT_WS(' ', Salario, DtEndContrato, Activo, TipoPagamento, HorasTrab) FROM pessoal_categorias WHERE Pers_ID=" + ana.PersID));
                 Assert.Equal(30000, new Pessoal(user).Retrieve(ana.PersID).Salario);
+                // Edit then Save right after the insert writes to the contract just inserted.
+                Run(frm, "btnEdit_Click");
+                Type(Field<DoubleInput>(frm, "txtSalary"), "31000");
+                Run(frm, "btnSave_Click");
+                Assert.Equal("31000", Scalar("SELECT GROUP_CONCAT(Salario + 0) FROM pessoal_categorias"));
             }
         }
 

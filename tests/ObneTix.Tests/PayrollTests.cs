@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using CliBase;
 using Microsoft.Win32;
 using Xunit;
@@ -57,7 +58,10 @@ namespace ObneTix.Tests
             new ControleFerias(user).Insert(1, 1, new DateTime(2024, 3, 20), new DateTime(2024, 3, 22), 3, 1500, "MZN");
             Pessoal ana = new Pessoal(user).Retrieve(1), bruno = new Pessoal(user).Retrieve(2), carla = new Pessoal(user).Retrieve(3);
 
-            WithRegistry("Y", () =>
+            // A Portuguese machine writes decimals with a comma; the payslip is stored as on any other.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("pt-PT");
+            try { WithRegistry("Y", () =>
             {
                 var calc = new Calculate_Salary(new List<Pessoal> { ana, bruno }, March1, March31, user);
                 Assert.True(calc.CalcSalary(ana, March31, March1, March31, "2024-03"));
@@ -97,7 +101,8 @@ namespace ObneTix.Tests
 
                 Assert.True(calc.ClearTalaovencMZM(March1));
                 Assert.False(calc.ExistTalaovencMZM(March1));
-            });
+            }); }
+            finally { CultureInfo.CurrentCulture = culture; }
         }
 
         [Fact]

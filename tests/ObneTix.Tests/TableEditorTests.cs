@@ -33,6 +33,7 @@ namespace ObneTix.Tests
                 Run(frm, "btnSave_Click");
                 Assert.Equal("Contabilista,Motorista", Names());
                 Assert.Equal(2, grid.Rows.Count);
+                Assert.True(Field<DevComponents.DotNetBar.ButtonX>(frm, "btnNovo").Enabled);
 
                 Run(frm, "dgvField_RowEnter", grid, new DataGridViewCellEventArgs(0, 1));
                 text.Text = "Motorista Chefe";
