@@ -151,7 +151,7 @@ using System;
             /// </summary>
             private void SetCurrentUser()
             {
-                using (System_Users user = new System_Users().Retrieve(Convert.ToInt32(RegistryAccess.GetStringRegistryValue("UserId", "0"))))
+                System_Users user = new System_Users().Retrieve(Convert.ToInt32(RegistryAccess.GetStringRegistryValue("UserId", "0")));
                 {
                     if (user != null)
                     {

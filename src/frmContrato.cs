@@ -133,7 +133,7 @@ namespace ObneTix
         /// </summary>
         public void LoadData(int catID)
         {
-            using (PessoalContrato ac = new PessoalContrato (cUser).Retrieve(catID))
+            PessoalContrato ac = new PessoalContrato (cUser).Retrieve(catID);
             {
                 if (ac != null)
                 {
